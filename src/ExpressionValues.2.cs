@@ -1,0 +1,642 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+public partial class ExpressionValues
+{
+    private sealed partial class PointerValue2 : NumericValue
+    {
+        public override unsafe AccessorBase AsAccessor()
+        {
+            IntPtr address;
+            object obj;
+            obj = boxedValue;
+            if (obj == null)
+            {
+                address = IntPtr.Zero;
+            }
+            else
+            {
+                // The boxed value must be a System.Reflection.Pointer, and null maps to a zero
+                // address.
+                void* p = Pointer.Unbox(obj);
+                address = new IntPtr(p);
+            }
+            return new ElementOps(address);
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new PointerValue2(boxedValue, valueType);
+        }
+
+        public override void SetValue(object v)
+        {
+            boxedValue = v;
+        }
+
+        public override object GetValue()
+        {
+            return boxedValue;
+        }
+    }
+
+    private sealed class ErrorInfo
+    {
+        private int startOffset;
+
+        private int endOffset;
+
+        private byte flags;
+
+        public int GetStartOffset()
+        {
+            return startOffset;
+        }
+
+        public int GetEndOffset()
+        {
+            return endOffset;
+        }
+
+        public byte GetFlags()
+        {
+            return flags;
+        }
+    }
+
+    private sealed class MemberLoader : NumericValue
+    {
+        private uint value;
+
+        public MemberLoader(uint initialValue)
+        {
+            value = initialValue;
+        }
+
+        public override byte AsByte()
+        {
+            // Narrowing keeps the low bits: 300 gives 44. The casts to sbyte, ushort and short
+            // keep the low bits in the same way.
+            return (byte)value;
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new MemberLoader(value);
+        }
+
+        public override int AsInt32()
+        {
+            // Reinterprets the bits: 4294967295 gives -1. CreateIntResult and AsAccessor rely on
+            // the same cast.
+            return (int)value;
+        }
+
+        public static NumericValue CreateIntResult(NumericValue operand)
+        {
+            return new BinaryOps2((int)operand.AsUInt32());
+        }
+
+        public override uint AsUInt32()
+        {
+            return value;
+        }
+
+        public override object GetValue()
+        {
+            return value;
+        }
+
+        public override AccessorBase AsAccessor()
+        {
+            return new BinaryOps2(AsInt32());
+        }
+
+        public override sbyte AsSByte()
+        {
+            return (sbyte)value;
+        }
+
+        public override ushort AsUInt16()
+        {
+            return (ushort)value;
+        }
+
+        public override void SetValue(object input)
+        {
+            // Convert throws OverflowException for negative or too-large numbers and
+            // FormatException for non-numeric strings. The UShortValue and ByteValue setters
+            // behave the same way.
+            value = Convert.ToUInt32(input);
+        }
+
+        public override short AsInt16()
+        {
+            return (short)value;
+        }
+    }
+
+    private sealed partial class LinkedValue : FieldValueBase
+    {
+        private NumericValue target;
+
+        private NumericValue source;
+
+        public override NumericValue Duplicate()
+        {
+            return new LinkedValue(source, target);
+        }
+
+        public override Type GetUnderlyingType()
+        {
+            return source.GetUnderlyingType();
+        }
+
+        public override object GetValue()
+        {
+            return source.GetValue();
+        }
+
+        public override void SetValue(object input)
+        {
+            // Order matters: target receives the value after source has applied its own
+            // conversion, so both hold the same stored value.
+            source.SetValue(input);
+            target.SetValue(source.GetValue());
+        }
+    }
+
+    private sealed partial class UShortValue : NumericValue
+    {
+        private ushort value;
+
+        public override ushort AsUInt16()
+        {
+            return value;
+        }
+
+        public override object GetValue()
+        {
+            return value;
+        }
+
+        public override uint AsUInt32()
+        {
+            return value;
+        }
+
+        public override int AsInt32()
+        {
+            return value;
+        }
+
+        public override AccessorBase AsAccessor()
+        {
+            return new BinaryOps2(AsInt32());
+        }
+
+        public override void SetValue(object input)
+        {
+            value = Convert.ToUInt16(input);
+        }
+
+        public override byte AsByte()
+        {
+            return (byte)value;
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new UShortValue(value);
+        }
+
+        public override sbyte AsSByte()
+        {
+            // 65535 becomes -1 here and in AsInt16.
+            return (sbyte)value;
+        }
+
+        public override short AsInt16()
+        {
+            return (short)value;
+        }
+    }
+
+    private sealed partial class ConditionOps : AccessorBase
+    {
+        private const int UnsignedTag = 1;
+
+        private const int OverflowFlag = 8;
+
+        private const int LessFlag = 4;
+
+        private const int EqualFlag = 16;
+
+        private double value;
+
+        public override ushort AsUInt16()
+        {
+            return (ushort)value;
+        }
+
+        public static NumericValue ConvertFromDouble(NumericValue operand)
+        {
+            double number = operand.AsDouble();
+            ulong result = (ulong)(long)number;
+            int flags = 0;
+            // An unsigned tag accepts the range (-1, 2^64). Fractions above -1 truncate to zero,
+            // and anything outside sets OverflowFlag.
+            if ((operand.GetTag() & UnsignedTag) != 0)
+            {
+                if (number > -1d && number < 1.8446744073709552E+19)
+                {
+                    // Values of 2^63 or more do not fit in long, so 2^63 is taken off before the
+                    // cast and added back as ulong. For 1.5e19, the cast gets 6.276627963145224e18
+                    // and 9223372036854775808 is added.
+                    if (number >= 9.223372036854776E+18)
+                    {
+                        result = (ulong)(long)(number - 9.223372036854776E+18) + 9223372036854775808UL;
+                    }
+                }
+                else
+                {
+                    flags |= OverflowFlag;
+                }
+            }
+            else if (!(number > -9.223372036854778E+18 && number < 9.223372036854776E+18))
+            {
+                flags |= OverflowFlag;
+            }
+            // A result is returned even when overflowed. Callers must read the tag to tell a valid
+            // conversion from a flagged one.
+            NumericValue converted = new LongValue((long)result);
+            converted.SetTag(flags);
+            return converted;
+        }
+
+        public static NumericValue WrapDouble(NumericValue operand)
+        {
+            return new ConditionOps(operand.AsDouble());
+        }
+
+        public override Type GetUnderlyingType()
+        {
+            return typeof(double);
+        }
+
+        public static NumericValue CompareDoubles(NumericValue left, NumericValue right)
+        {
+            double first = left.AsDouble();
+            double second = right.AsDouble();
+            int flags = 0;
+            // Only equal (16) or less (4) is flagged. Greater and any comparison involving NaN
+            // both yield 0.
+            if (first == second)
+            {
+                flags |= EqualFlag;
+            }
+            else if (first < second)
+            {
+                flags |= LessFlag;
+            }
+            return new BinaryOps2(flags);
+        }
+
+        public override void SetValue(object input)
+        {
+            // This is an unboxing cast, so input must be a boxed double. A boxed int or float
+            // throws InvalidCastException, unlike the Convert-based setters.
+            value = (double)input;
+        }
+
+        public static NumericValue WrapNumeric(NumericValue operand)
+        {
+            // The same 64 bits read two ways. All ones gives 1.8446744073709552E+19 with the
+            // unsigned tag and -1 without it.
+            ulong bits = operand.AsUInt64();
+            double result;
+            if ((operand.GetTag() & UnsignedTag) != 0)
+            {
+                result = bits;
+            }
+            else
+            {
+                result = (long)bits;
+            }
+            return new ConditionOps(result);
+        }
+
+        public static NumericValue Multiply(NumericValue left, NumericValue right)
+        {
+            return new ConditionOps(left.AsDouble() * right.AsDouble());
+        }
+
+        public override double AsDouble()
+        {
+            return value;
+        }
+
+        public override char AsChar()
+        {
+            // Goes through ushort so the char takes the low 16 bits of the integer part.
+            return (char)(ushort)value;
+        }
+
+        public static NumericValue Remainder(NumericValue left, NumericValue right)
+        {
+            // The double remainder takes the sign of the dividend. Division by zero here and in
+            // Divide yields NaN or infinity instead of throwing.
+            return new ConditionOps(left.AsDouble() % right.AsDouble());
+        }
+
+        public static NumericValue Negate(NumericValue operand)
+        {
+            return new ConditionOps(-operand.AsDouble());
+        }
+
+        public override long AsInt64()
+        {
+            return (long)value;
+        }
+
+        public override object GetValue()
+        {
+            return value;
+        }
+
+        public override ulong AsUInt64()
+        {
+            return (ulong)value;
+        }
+
+        public static NumericValue Add(NumericValue left, NumericValue right)
+        {
+            return new ConditionOps(left.AsDouble() + right.AsDouble());
+        }
+
+        public static NumericValue Divide(NumericValue left, NumericValue right)
+        {
+            return new ConditionOps(left.AsDouble() / right.AsDouble());
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new ConditionOps(value);
+        }
+
+        public override UIntPtr AsNativeUInt()
+        {
+            // The width follows the process, so a 32-bit process truncates through uint before
+            // building the UIntPtr.
+            if (IntPtr.Size == 4)
+            {
+                return new UIntPtr((uint)value);
+            }
+            return new UIntPtr((ulong)value);
+        }
+
+        public override sbyte AsSByte()
+        {
+            return (sbyte)value;
+        }
+
+        public override int AsInt32()
+        {
+            return (int)value;
+        }
+
+        public override short AsInt16()
+        {
+            return (short)value;
+        }
+
+        public override IntPtr AsNativeInt()
+        {
+            // Same rule as AsNativeUInt: 32-bit processes narrow through int.
+            if (IntPtr.Size == 4)
+            {
+                return new IntPtr((int)value);
+            }
+            return new IntPtr((long)value);
+        }
+
+        public override bool AsBoolean()
+        {
+            // Any nonzero value, NaN included, converts to true.
+            return Convert.ToBoolean(value);
+        }
+
+        public override float AsSingle()
+        {
+            return (float)value;
+        }
+
+        public override byte AsByte()
+        {
+            return (byte)value;
+        }
+
+        public override uint AsUInt32()
+        {
+            return (uint)value;
+        }
+    }
+
+    /// <summary>
+    /// Keeps fragments ordered by ArgumentInfo.CompareTo. The stack holds positions into that list,
+    /// not entries.
+    /// </summary>
+    private sealed class BranchEmitter : IFragmentStack
+    {
+        private Stack<int> indexStack;
+
+        private List<ArgumentInfo> entries;
+
+        public BranchEmitter()
+        {
+            entries = new List<ArgumentInfo>();
+            indexStack = new Stack<int>();
+        }
+
+        public int GetDepth()
+        {
+            return indexStack.Count;
+        }
+
+        public override int GetInt()
+        {
+            // Always 0 for this stack.
+            return 0;
+        }
+
+        public override void SetInt(int key)
+        {
+            // Every entry with the key is pushed in ascending position, so PopEntry returns the
+            // highest matching position first.
+            for (int i = 0; i < entries.Count; i++)
+            {
+                if (entries[i].GetSecondaryKey() == key)
+                {
+                    indexStack.Push(i);
+                }
+            }
+        }
+
+        public ArgumentInfo PeekEntry()
+        {
+            // Peek and Pop throw InvalidOperationException on an empty stack. Pushed positions
+            // become stale if AddFragment later inserts ahead of them.
+            return entries[indexStack.Peek()];
+        }
+
+        public ArgumentInfo PopEntry()
+        {
+            return entries[indexStack.Pop()];
+        }
+
+        public void AddFragment(int secondaryKey, int primaryKey, byte opcode, int operand, int target)
+        {
+            ArgumentInfo entry = null;
+            // A fragment is identified by the (secondary, primary) key pair. A repeated pair
+            // appends its instruction to the existing entry instead of creating a second one.
+            for (int i = 0; i < entries.Count; i++)
+            {
+                ArgumentInfo candidate = entries[i];
+                if (candidate.GetSecondaryKey() == secondaryKey && candidate.GetPrimaryKey() == primaryKey)
+                {
+                    entry = candidate;
+                    break;
+                }
+            }
+
+            if (entry == null)
+            {
+                entry = new ArgumentInfo(secondaryKey, primaryKey);
+                bool inserted = false;
+                for (int i = 0; i < entries.Count; i++)
+                {
+                    // Inserting before the first strictly greater entry places a new entry after
+                    // any that compare equal.
+                    if (entry.CompareTo(entries[i]) < 0)
+                    {
+                        entries.Insert(i, entry);
+                        inserted = true;
+                        break;
+                    }
+                }
+                if (!inserted)
+                {
+                    entries.Add(entry);
+                }
+            }
+
+            entry.AddInstruction(opcode, operand, target);
+        }
+    }
+
+    private sealed partial class ArrayAllocation : AccessorBase
+    {
+        private const int LessFlag = 4;
+
+        private const int EqualFlag = 16;
+
+        private object storedValue;
+
+        public override NumericValue Duplicate()
+        {
+            return new ArrayAllocation(storedValue);
+        }
+
+        public override void SetValue(object input)
+        {
+            storedValue = input;
+        }
+
+        public static NumericValue CompareValues(NumericValue left, NumericValue right)
+        {
+            object first = left.GetValue();
+            object second = right.GetValue();
+            // == on object compares references. Two boxes holding equal numbers are not equal
+            // here, only the same instance or two nulls are.
+            int flags = 0;
+            if (first == second)
+            {
+                flags |= EqualFlag;
+            }
+            else if (first == null)
+            {
+                flags |= LessFlag;
+            }
+            return new BinaryOps2(flags);
+        }
+
+        public override object GetValue()
+        {
+            return storedValue;
+        }
+    }
+
+    private sealed partial class ByteValue : NumericValue
+    {
+        private byte value;
+
+        public override byte AsByte()
+        {
+            return value;
+        }
+
+        public override int AsInt32()
+        {
+            return value;
+        }
+
+        public override ushort AsUInt16()
+        {
+            return value;
+        }
+
+        public override AccessorBase AsAccessor()
+        {
+            return new BinaryOps2(AsInt32());
+        }
+
+        public override void SetValue(object input)
+        {
+            value = Convert.ToByte(input);
+        }
+
+        public override short AsInt16()
+        {
+            return value;
+        }
+
+        public override object GetValue()
+        {
+            return value;
+        }
+
+        public override uint AsUInt32()
+        {
+            return value;
+        }
+
+        public override sbyte AsSByte()
+        {
+            // Values above 127 wrap: 200 gives -56.
+            return (sbyte)value;
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new ByteValue(value);
+        }
+    }
+
+    private sealed partial class ArrayOperators : AccessorBase
+    {
+        private NumericValue baseValue;
+
+        private UIntPtr address;
+    }
+}

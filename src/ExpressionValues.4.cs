@@ -1,0 +1,615 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+public partial class ExpressionValues
+{
+	private sealed partial class LongValue : AccessorBase
+	{
+		/// <summary>
+		/// Bit 1 in the right operand's flags selects unsigned comparison, so that operand alone
+		/// decides the mode. The result sets 16 when equal and 4 when less than. Neither bit set
+		/// means greater.
+		/// </summary>
+		public static NumericValue Compare(NumericValue left, NumericValue right)
+		{
+			int flags = 0;
+			if ((right.GetFlags() & 1) != 0)
+			{
+				ulong leftValue = left.AsUInt64();
+				ulong rightValue = right.AsUInt64();
+				if (leftValue == rightValue)
+				{
+					flags |= 16;
+				}
+				else if (leftValue < rightValue)
+				{
+					flags |= 4;
+				}
+			}
+			else
+			{
+				long leftValue = left.AsInt64();
+				long rightValue = right.AsInt64();
+				if (leftValue == rightValue)
+				{
+					flags |= 16;
+				}
+				else if (leftValue < rightValue)
+				{
+					flags |= 4;
+				}
+			}
+			return new BinaryOps2(flags);
+		}
+
+		public override byte AsByte()
+		{
+			return (byte)longValue;
+		}
+
+		public override sbyte AsSByte()
+		{
+			return (sbyte)longValue;
+		}
+
+		public static NumericValue BitwiseNor(NumericValue left, NumericValue right)
+		{
+			// By De Morgan, ~a & ~b equals ~(a | b). For example, with a = 0b01 and b = 0b10, only
+			// the low two bits end up clear.
+			ulong leftInverted = ~left.AsUInt64();
+			ulong rightInverted = ~right.AsUInt64();
+			return new LongValue((long)(leftInverted & rightInverted));
+		}
+
+		public override short AsInt16()
+		{
+			return (short)longValue;
+		}
+
+		/// <summary>
+		/// Adding in ulong wraps, giving the same bits as signed addition, so long.MaxValue + 1
+		/// gives long.MinValue.
+		/// </summary>
+		public static NumericValue Add(NumericValue left, NumericValue right)
+		{
+			ulong leftValue = left.AsUInt64();
+			ulong rightValue = right.AsUInt64();
+			return new LongValue((long)(leftValue + rightValue));
+		}
+
+		/// <summary>
+		/// The count is masked to 0..63, so a count of 65 shifts by 1.
+		/// </summary>
+		public static NumericValue ShiftLeft(NumericValue value, NumericValue count)
+		{
+			long number = value.AsInt64();
+			int shift = count.AsInt32();
+			return new LongValue(number << (shift & 63));
+		}
+
+		public static NumericValue FromValue(NumericValue value)
+		{
+			return new LongValue(value.AsInt64());
+		}
+
+		public override ushort AsUInt16()
+		{
+			return (ushort)longValue;
+		}
+
+		public override float AsSingle()
+		{
+			return longValue;
+		}
+
+		/// <summary>
+		/// On a 32-bit process, new IntPtr(long) throws for values outside the int range. Casting
+		/// to int first keeps the low 32 bits instead.
+		/// </summary>
+		public override IntPtr AsNativeInt()
+		{
+			if (IntPtr.Size != 4)
+			{
+				return new IntPtr(longValue);
+			}
+			return new IntPtr((int)longValue);
+		}
+
+		public override bool AsBoolean()
+		{
+			return longValue != 0;
+		}
+
+		public override int AsInt32()
+		{
+			return (int)longValue;
+		}
+	}
+
+	private sealed class ArgumentInfo
+	{
+		private List<ErrorInfo> instructions;
+
+		private int primaryKey;
+
+		private int secondaryKey;
+
+		/// <summary>
+		/// A null argument sorts before any instance. Otherwise the secondary key sorts ascending,
+		/// and ties sort by primary key descending, because the operands are swapped.
+		/// </summary>
+		public int CompareTo(ArgumentInfo other)
+		{
+			if (other == null)
+			{
+				return 1;
+			}
+			int result = secondaryKey.CompareTo(other.GetSecondaryKey());
+			if (result == 0)
+			{
+				result = other.GetPrimaryKey().CompareTo(primaryKey);
+			}
+			return result;
+		}
+
+		public int GetSecondaryKey()
+		{
+			return secondaryKey;
+		}
+
+		public List<ErrorInfo> GetInstructions()
+		{
+			return instructions;
+		}
+
+		public void AddInstruction(byte code, int offset, int length)
+		{
+			instructions.Add(new ErrorInfo(code, offset, length));
+		}
+
+		public int GetPrimaryKey()
+		{
+			return primaryKey;
+		}
+	}
+
+	private sealed partial class BinaryOps : AccessorBase
+	{
+		private float floatValue;
+
+		public override float AsSingle()
+		{
+			return floatValue;
+		}
+
+		/// <summary>
+		/// An unsigned source goes through double so the high bit counts as magnitude. For example,
+		/// 2^63 becomes about 9.22e18, not -9.22e18.
+		/// </summary>
+		public static NumericValue FromInteger(NumericValue value)
+		{
+			ulong number = value.AsUInt64();
+			float result;
+			if ((value.GetFlags() & 1) != 0)
+			{
+				result = (float)(double)number;
+			}
+			else
+			{
+				result = (long)number;
+			}
+			return new BinaryOps(result);
+		}
+
+		public static NumericValue AddSingles(NumericValue left, NumericValue right)
+		{
+			float num = left.AsSingle();
+			float num2 = right.AsSingle();
+			return new BinaryOps(num + num2);
+		}
+
+		public override byte AsByte()
+		{
+			return (byte)floatValue;
+		}
+
+		/// <summary>
+		/// Float division by zero gives infinity or NaN rather than throwing.
+		/// </summary>
+		public static NumericValue DivideSingles(NumericValue left, NumericValue right)
+		{
+			float num = left.AsSingle();
+			float num2 = right.AsSingle();
+			float num3 = num2;
+			return new BinaryOps(num / num3);
+		}
+
+		public static NumericValue Copy(NumericValue value)
+		{
+			return new BinaryOps(value.AsSingle());
+		}
+
+		public override int AsInt32()
+		{
+			return (int)floatValue;
+		}
+
+		public override ushort AsUInt16()
+		{
+			return (ushort)floatValue;
+		}
+
+		public static NumericValue Divide(NumericValue left, NumericValue right)
+		{
+			float num = left.AsSingle();
+			float num2 = right.AsSingle();
+			return new BinaryOps(num / num2);
+		}
+
+		public static NumericValue Negate(NumericValue value)
+		{
+			float num = value.AsSingle();
+			return new BinaryOps(-num);
+		}
+
+		public override double AsDouble()
+		{
+			return floatValue;
+		}
+
+		public override NumericValue Duplicate()
+		{
+			return new BinaryOps(floatValue);
+		}
+
+		public override ulong AsUInt64()
+		{
+			return (ulong)floatValue;
+		}
+
+		public override sbyte AsSByte()
+		{
+			return (sbyte)floatValue;
+		}
+
+		public override char AsChar()
+		{
+			return (char)(ushort)floatValue;
+		}
+
+		public override object GetValue()
+		{
+			return floatValue;
+		}
+
+		/// <summary>
+		/// NaN compares neither equal nor less, so it yields 0, the same as greater.
+		/// </summary>
+		public static NumericValue CompareSingles(NumericValue left, NumericValue right)
+		{
+			float num = left.AsSingle();
+			float num2 = right.AsSingle();
+			int flags = 0;
+			if (num == num2)
+			{
+				flags |= 16;
+			}
+			else if (num < num2)
+			{
+				flags |= 4;
+			}
+			return new BinaryOps2(flags);
+		}
+
+		public override long AsInt64()
+		{
+			return (long)floatValue;
+		}
+
+		public override UIntPtr AsNativeUInt()
+		{
+			if (IntPtr.Size == 4)
+			{
+				return new UIntPtr((uint)floatValue);
+			}
+			return new UIntPtr((ulong)floatValue);
+		}
+
+		public override IntPtr AsNativeInt()
+		{
+			if (IntPtr.Size == 4)
+			{
+				return new IntPtr((int)floatValue);
+			}
+			return new IntPtr((long)floatValue);
+		}
+
+		/// <summary>
+		/// The result takes the sign of the dividend, so -5.5 % 2 gives -1.5.
+		/// </summary>
+		public static NumericValue Modulo(NumericValue left, NumericValue right)
+		{
+			float num2 = left.AsSingle();
+			float num3 = right.AsSingle();
+			float num4 = num3;
+			return new BinaryOps(num2 % num4);
+		}
+
+		public override short AsInt16()
+		{
+			return (short)floatValue;
+		}
+
+		public override uint AsUInt32()
+		{
+			return (uint)floatValue;
+		}
+
+		public override void SetValue(object obj)
+		{
+			float num2 = Convert.ToSingle(obj);
+			this.floatValue = num2;
+		}
+
+		/// <summary>
+		/// Any nonzero value is true, and NaN is true as well.
+		/// </summary>
+		public override bool AsBoolean()
+		{
+			return Convert.ToBoolean(floatValue);
+		}
+	}
+
+	private sealed class CharValue : NumericValue
+	{
+		private char charValue;
+
+		public override byte AsByte()
+		{
+			char c = charValue;
+			return (byte)c;
+		}
+
+		public override Type GetUnderlyingType()
+		{
+			return typeof(char);
+		}
+
+		public override int AsInt32()
+		{
+			return charValue;
+		}
+
+		public override sbyte AsSByte()
+		{
+			return (sbyte)charValue;
+		}
+
+		public override ushort AsUInt16()
+		{
+			char c = charValue;
+			return c;
+		}
+
+		public override void SetValue(object obj)
+		{
+			char c = Convert.ToChar(obj);
+			charValue = c;
+		}
+
+		public override short AsInt16()
+		{
+			return (short)charValue;
+		}
+
+		public override uint AsUInt32()
+		{
+			return charValue;
+		}
+
+		public override object GetValue()
+		{
+			char c = charValue;
+			return c;
+		}
+
+		public override NumericValue Duplicate()
+		{
+			return new CharValue(charValue);
+		}
+
+		/// <summary>
+		/// Widens the char to an int value, so 'A' becomes 65.
+		/// </summary>
+		public override AccessorBase AsAccessor()
+		{
+			return new BinaryOps2(this.AsInt32());
+		}
+
+		public CharValue(char A)
+		{
+			charValue = A;
+		}
+	}
+
+	private sealed partial class FieldRef : FieldValueBase
+	{
+		private object target;
+
+		private FieldInfo field;
+
+		/// <summary>
+		/// The field holds an IFragmentStack, and reads and writes go through its int. Copies from
+		/// Duplicate share the same target, so they change the same storage.
+		/// </summary>
+		public override object GetValue()
+		{
+			FieldInfo fieldInfo = field;
+			object obj = target;
+			return ((IFragmentStack)fieldInfo.GetValue(obj)).GetInt();
+		}
+
+		/// <summary>
+		/// obj must be a boxed int, otherwise the unboxing cast throws InvalidCastException.
+		/// </summary>
+		public override void SetValue(object obj)
+		{
+			FieldInfo fieldInfo = field;
+			object obj2 = target;
+			((IFragmentStack)fieldInfo.GetValue(obj2)).SetInt((int)obj);
+		}
+
+		public override NumericValue Duplicate()
+		{
+			FieldInfo fieldInfo = field;
+			return new FieldRef(fieldInfo, target);
+		}
+	}
+
+	private sealed partial class BinaryOps2 : AccessorBase
+	{
+		private int intValue;
+
+		public override int AsInt32()
+		{
+			return intValue;
+		}
+
+		public override double AsDouble()
+		{
+			return intValue;
+		}
+
+		public override Type GetUnderlyingType()
+		{
+			return typeof(int);
+		}
+
+		/// <summary>
+		/// Bit 1 in the count's flags selects a logical shift, otherwise the shift is arithmetic.
+		/// The count is masked to 0..31, so 33 shifts by 1.
+		/// </summary>
+		public static NumericValue ShiftRight(NumericValue A, NumericValue B)
+		{
+			if ((B.GetFlags() & 1) != 0)
+			{
+				uint num4 = A.AsUInt32();
+				int num5 = B.AsInt32();
+				return new BinaryOps2((int)(num4 >> (num5 & 0x1F)));
+			}
+			int num6 = A.AsInt32();
+			int num7 = B.AsInt32();
+			return new BinaryOps2(num6 >> (num7 & 0x1F));
+		}
+
+		public override object GetValue()
+		{
+			return intValue;
+		}
+
+		/// <summary>
+		/// Both operands are widened to 64 bits so overflow can be detected. An unsigned product
+		/// above 32 bits is tagged 32, for example 0x10000 * 0x10000 = 2^32, which stores 0. A
+		/// signed product outside the int range is tagged 8, for example 65536 * 32768 = 2^31,
+		/// which stores int.MinValue.
+		/// </summary>
+		public static NumericValue Multiply(NumericValue A, NumericValue B)
+		{
+			if ((B.GetFlags() & 1) != 0)
+			{
+				ulong leftValue = A.AsUInt32();
+				ulong rightValue = B.AsUInt32();
+				ulong product = leftValue * rightValue;
+				BinaryOps2 result = new BinaryOps2((int)product);
+				if (product != (uint)product)
+				{
+					result.SetTag(32);
+				}
+				return result;
+			}
+			long num2 = A.AsInt32();
+			long num3 = B.AsInt32();
+			long signedProduct = num2 * num3;
+			BinaryOps2 signedResult = new BinaryOps2((int)signedProduct);
+			if (signedProduct != (int)signedProduct)
+			{
+				signedResult.SetTag(8);
+			}
+			return signedResult;
+		}
+
+		/// <summary>
+		/// A zero divisor throws DivideByZeroException. In signed mode, int.MinValue / -1 throws
+		/// OverflowException.
+		/// </summary>
+		public static NumericValue DivideInts(NumericValue A, NumericValue B)
+		{
+			if ((B.GetFlags() & 1) != 0)
+			{
+				uint dividend = A.AsUInt32();
+				uint divisor = B.AsUInt32();
+				return new BinaryOps2((int)(dividend / divisor));
+			}
+			int num2 = A.AsInt32();
+			int num3 = B.AsInt32();
+			return new BinaryOps2(num2 / num3);
+		}
+
+		public override uint AsUInt32()
+		{
+			return (uint)intValue;
+		}
+
+		public override IntPtr AsNativeInt()
+		{
+			return new IntPtr(intValue);
+		}
+
+		public override long AsInt64()
+		{
+			return intValue;
+		}
+
+		public override sbyte AsSByte()
+		{
+			return (sbyte)intValue;
+		}
+
+		/// <summary>
+		/// Same flag rules as the 64-bit Compare: 16 means equal, 4 means less than, and bit 1 of B
+		/// selects unsigned mode.
+		/// </summary>
+		public static NumericValue CompareInts(NumericValue A, NumericValue B)
+		{
+			int flags = 0;
+			if ((B.GetFlags() & 1) != 0)
+			{
+				uint leftValue = A.AsUInt32();
+				uint rightValue = B.AsUInt32();
+				if (leftValue == rightValue)
+				{
+					flags |= 16;
+				}
+				else if (leftValue < rightValue)
+				{
+					flags |= 4;
+				}
+			}
+			else
+			{
+				int leftValue = A.AsInt32();
+				int rightValue = B.AsInt32();
+				if (leftValue == rightValue)
+				{
+					flags |= 16;
+				}
+				else if (leftValue < rightValue)
+				{
+					flags |= 4;
+				}
+			}
+			return new BinaryOps2(flags);
+		}
+	}
+}

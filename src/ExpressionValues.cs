@@ -1,0 +1,327 @@
+using System;
+using System.CodeDom;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using BRAMETO.ExamClient;
+using BRAMETO.ExamClient.Properties;
+
+public partial class ExpressionValues
+{
+	private void StoreConvertedValue()
+	{
+		int index = codeReader.ReadDecodedInt16();
+		NumericValue value = operandStack.PopItem();
+		// A negative index counts back from the stack top. With a count of 5, index -1 stores into
+		// slot 4.
+		if (index < 0)
+		{
+			operandStack.SetItem(index + operandStack.GetInt(), value);
+			return;
+		}
+		NumericValue target = operandStack.GetItem(index);
+		// An unset slot only takes an empty value. Otherwise the value is converted to the slot's
+		// type and written into it.
+		if (target == null)
+		{
+			if (!value.IsEmpty())
+			{
+				throw new ArgumentException();
+			}
+			operandStack.SetItem(index, value);
+			return;
+		}
+		target.SetValue(value.ConvertToType(target.GetUnderlyingType()).GetValue());
+	}
+
+	private void ApplyBinaryOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.ShiftLeftBy(left, right));
+	}
+
+	private void ApplyOperatorPair()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ElementOps.Remainder(left, right));
+	}
+
+	private void ApplyCombinedOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.DivideInts(left, right));
+	}
+
+	private void ApplyTernaryOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.Multiply(left, right));
+	}
+
+	private void ApplyComparison()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ElementOps.Or(left, right));
+	}
+
+	private void ApplyShiftOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.CompareInts(left, right));
+	}
+
+	private void RethrowPendingException()
+	{
+		if (pendingException == null)
+		{
+			throw new InvalidOperationException();
+		}
+		throw pendingException;
+	}
+
+	private void ThrowObjectException()
+	{
+		Exception exception = operandStack.PopItem().GetValue() as Exception;
+		if (exception == null)
+		{
+			throw new ArgumentException();
+		}
+		throw exception;
+	}
+
+	private void PushInt64Constant()
+	{
+		operandStack.AddItem(new LongValue(codeReader.ReadInt64()));
+	}
+
+	private void PushTypedPointer()
+	{
+		Type type = ResolveType(codeReader.ReadDecodedInt32());
+		NumericValue value = operandStack.PopItem();
+		NumericValue target = operandStack.PopItem();
+		value = value.ConvertToType(type);
+		// A non-empty target is read as an address and written as the requested type.
+		if (target.IsEmpty())
+		{
+			if (target.GetUnderlyingType() != type)
+			{
+				value = value.ConvertToType(target.GetUnderlyingType());
+			}
+		}
+		else
+		{
+			target = new PointerValue(target.GetAddress(), type);
+		}
+		target.SetValue(value.GetValue());
+	}
+
+	private void DiscardTopValue()
+	{
+		operandStack.PopItem();
+	}
+
+	private void PushObjectRef()
+	{
+		short index = codeReader.ReadDecodedInt16();
+		NumericValue value = operandStack.GetItem(index);
+		// An empty slot cannot be referenced.
+		if (value.IsEmpty())
+		{
+			throw new ArgumentException();
+		}
+		operandStack.AddItem(new ValueReference(value));
+	}
+
+	private void ApplyBitwiseOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.Divide(left, right));
+	}
+
+	private void ApplyArrayOperator()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ArrayOperators.WrapForPlatform(value));
+	}
+
+	private void ApplyLongOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Compare(left, right));
+	}
+
+	private void ApplyCompoundOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.BitwiseNor(left, right));
+	}
+
+	private void PushNativeConstant()
+	{
+		operandStack.AddItem(new ConditionOps(codeReader.ReadDouble()));
+	}
+
+	private void PushTypeCheck()
+	{
+		Type type = ResolveType(codeReader.ReadDecodedInt32());
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(NumericValue.CastTo(value, type));
+	}
+
+	private void PushWrappedCall()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ArrayAllocation.CompareValues(left, right));
+	}
+
+	public object RunWithArguments(object[] arguments, int offset)
+	{
+		codeReader.SetInt(offset);
+		operandStack.AddItem(new ArrayAllocation(arguments));
+		try
+		{
+			while (true)
+			{
+				try
+				{
+					bytecodeBlocks[codeReader.ReadByte()]();
+					// Position zero after an instruction means the routine has returned.
+					if (codeReader.GetInt() == 0)
+					{
+						break;
+					}
+				}
+				catch (Exception exception)
+				{
+					// An exception raised while a filter runs leaves the one being filtered as the
+					// pending exception.
+					if (currentHandler == null)
+					{
+						this.pendingException = exception;
+					}
+					this.UnwindExceptionHandlers();
+				}
+			}
+			return operandStack.PopItem().GetValue();
+		}
+		finally
+		{
+			using (List<IntPtr>.Enumerator enumerator = allocatedBuffers.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					Marshal.FreeHGlobal(enumerator.Current);
+				}
+			}
+			allocatedBuffers.Clear();
+		}
+	}
+
+	private void ApplyConcatOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ElementOps.ShiftLeft(left, right));
+	}
+
+	private void ApplyMergeOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.Multiply(left, right));
+	}
+
+	/// <summary>
+	/// Clears the operand stack and the queued handler positions, then searches enclosing protected
+	/// regions from the innermost outward.
+	/// </summary>
+	private void UnwindExceptionHandlers()
+	{
+		operandStack.TrimToCount();
+		codeReader.Reset();
+		while (branchEmitter.GetDepth() != 0)
+		{
+			List<ErrorInfo> handlers = branchEmitter.PeekEntry().GetInstructions();
+			// When a filter was running, the search resumes with the handler after it, so earlier
+			// handlers of the same region are not tried again.
+			int index = currentHandler == null ? 0 : handlers.IndexOf(currentHandler) + 1;
+			currentHandler = null;
+			for (; index < handlers.Count; index++)
+			{
+				ErrorInfo handler = handlers[index];
+				byte flags = handler.GetFlags();
+				// A typed catch whose type token is in the start offset. It matches the exact type
+				// or a subclass, pushes the exception and continues at the end offset.
+				if (flags == 0)
+				{
+					Type exceptionType = pendingException.GetType();
+					Type catchType = ResolveType(handler.GetStartOffset());
+					if (exceptionType == catchType || exceptionType.IsSubclassOf(catchType))
+					{
+						branchEmitter.PopEntry();
+						operandStack.AddItem(new ArrayAllocation(pendingException));
+						codeReader.SetInt(handler.GetEndOffset());
+						return;
+					}
+				}
+				else if (flags == 1)
+				{
+					currentHandler = handler;
+					operandStack.AddItem(new ArrayAllocation(pendingException));
+					codeReader.SetInt(handler.GetStartOffset());
+					return;
+				}
+			}
+			branchEmitter.PopEntry();
+			// Finally and fault handlers are queued in reverse, so the first one declared is
+			// popped and run first.
+			for (int remaining = handlers.Count; remaining > 0; remaining--)
+			{
+				ErrorInfo handler = handlers[remaining - 1];
+				byte flags = handler.GetFlags();
+				if (flags == 2 || flags == 4)
+				{
+					codeReader.PushPosition(handler.GetEndOffset());
+				}
+			}
+			if (codeReader.GetStackDepth() != 0)
+			{
+				codeReader.PopPosition();
+				return;
+			}
+		}
+		// No region handled the exception, so it leaves the interpreter.
+		throw pendingException;
+	}
+
+	private void PushLongFromValue()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(LongValue.FromValue(value));
+	}
+
+	private void ApplyReductionOperator()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ElementOps.Subtract(left, right));
+	}
+
+	private void ApplyUnaryValueOperator()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ElementOps.Negate(value));
+	}
+}
