@@ -6,7 +6,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BRAMETO.ExamClient;
-using BRAMETO.ExamClient.Properties;
 
 public partial class ExpressionValues
 {

@@ -8,4 +8,20 @@ public class ShellForm : Form
 {
     private IContainer components;
     private EmbeddedBrowser browser;
+
+    public ShellForm()
+    {
+        InitializeComponent();
+    }
+
+    private void InitializeComponent()
+    {
+        this.browser = new EmbeddedBrowser();
+        this.SuspendLayout();
+        this.browser.Dock = DockStyle.Fill;
+        this.browser.Name = "browser";
+        this.Controls.Add(this.browser);
+        this.Name = "ShellForm";
+        this.ResumeLayout(false);
+    }
 }

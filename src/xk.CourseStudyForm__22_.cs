@@ -15,5 +15,5 @@ public class ConfigurationHub
 	/// static readonly can only be set by a static initializer or static constructor, so the
 	/// reference cannot change afterwards.
 	/// </summary>
-	public static readonly ConfigurationHub Default;
+	public static readonly ConfigurationHub Default = new ConfigurationHub();
 }
