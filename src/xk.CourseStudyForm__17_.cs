@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 public class ListDialog : BaseDialog
@@ -17,4 +18,31 @@ public class ListDialog : BaseDialog
 	private KryptonLinkLabel moreLink;
 
 	private GridCell cell2;
+
+	public ListDialog()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.titleLabel = new KryptonLabel();
+		this.buttonPanel = new KryptonPanel();
+		this.cell1 = new GridCell();
+		this.moreLink = new KryptonLinkLabel();
+		this.cell2 = new GridCell();
+		this.SuspendLayout();
+		this.titleLabel.Dock = DockStyle.Top;
+		this.titleLabel.Text = "titleLabel";
+		this.buttonPanel.Controls.AddRange(new Control[] { this.cell2, this.moreLink, this.cell1 });
+		this.buttonPanel.Dock = DockStyle.Top;
+		this.cell1.Dock = DockStyle.Top;
+		this.cell1.Height = 23;
+		this.moreLink.Dock = DockStyle.Top;
+		this.moreLink.Text = "moreLink";
+		this.cell2.Dock = DockStyle.Top;
+		this.cell2.Height = 23;
+		this.Controls.AddRange(new Control[] { this.buttonPanel, this.titleLabel });
+		this.ResumeLayout(false);
+	}
 }

@@ -12,4 +12,22 @@ public class SplashForm3 : Form
 	private KryptonPanel mainPanel;
 
 	private KryptonLabel messageLabel;
+
+	public SplashForm3()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.mainPanel = new KryptonPanel();
+		this.messageLabel = new KryptonLabel();
+		this.SuspendLayout();
+		this.mainPanel.Controls.Add(this.messageLabel);
+		this.mainPanel.Dock = DockStyle.Fill;
+		this.messageLabel.Dock = DockStyle.Top;
+		this.messageLabel.Text = "messageLabel";
+		this.Controls.Add(this.mainPanel);
+		this.ResumeLayout(false);
+	}
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 public class ConfirmDialog : BaseDialog
@@ -13,4 +14,25 @@ public class ConfirmDialog : BaseDialog
 	private KryptonButton okButton;
 
 	private KryptonButton cancelButton;
+
+	public ConfirmDialog()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.messageLabel = new KryptonLabel();
+		this.okButton = new KryptonButton();
+		this.cancelButton = new KryptonButton();
+		this.SuspendLayout();
+		this.messageLabel.Dock = DockStyle.Top;
+		this.messageLabel.Text = "messageLabel";
+		this.okButton.Dock = DockStyle.Top;
+		this.okButton.Text = "okButton";
+		this.cancelButton.Dock = DockStyle.Top;
+		this.cancelButton.Text = "cancelButton";
+		this.Controls.AddRange(new Control[] { this.cancelButton, this.okButton, this.messageLabel });
+		this.ResumeLayout(false);
+	}
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 public class SearchPanel2 : BaseDialog
@@ -37,4 +38,50 @@ public class SearchPanel2 : BaseDialog
 	private GridCell cell1;
 
 	private GridCell cell2;
+
+	public SearchPanel2()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.searchTextBox = new KryptonTextBox();
+		this.searchLabel = new KryptonLabel();
+		this.resultGroup = new KryptonGroup();
+		this.resultPanel = new KryptonPanel();
+		this.pageLabel = new KryptonLabel();
+		this.previousLink = new KryptonLinkLabel();
+		this.nextLink = new KryptonLinkLabel();
+		this.resultGrid = new KryptonDataGridView();
+		this.buttonPanel = new KryptonPanel();
+		this.cell1 = new GridCell();
+		this.cell2 = new GridCell();
+		this.SuspendLayout();
+		this.searchTextBox.Dock = DockStyle.Top;
+		this.searchLabel.Dock = DockStyle.Top;
+		this.searchLabel.Text = "searchLabel";
+		this.resultGroup.AutoSize = true;
+		this.resultGroup.Controls.AddRange(new Control[] { this.resultGrid, this.resultPanel });
+		this.resultGroup.Dock = DockStyle.Top;
+		this.resultGroup.Text = "resultGroup";
+		this.resultPanel.Controls.AddRange(new Control[] { this.nextLink, this.previousLink, this.pageLabel });
+		this.resultPanel.Dock = DockStyle.Top;
+		this.pageLabel.Dock = DockStyle.Top;
+		this.pageLabel.Text = "pageLabel";
+		this.previousLink.Dock = DockStyle.Top;
+		this.previousLink.Text = "previousLink";
+		this.nextLink.Dock = DockStyle.Top;
+		this.nextLink.Text = "nextLink";
+		this.resultGrid.Dock = DockStyle.Top;
+		this.buttonPanel.Controls.AddRange(new Control[] { this.cell2, this.cell1 });
+		this.buttonPanel.Dock = DockStyle.Top;
+		this.cell1.Dock = DockStyle.Top;
+		this.cell1.Height = 23;
+		this.cell2.Dock = DockStyle.Top;
+		this.cell2.Height = 23;
+		this.AutoSize = true;
+		this.Controls.AddRange(new Control[] { this.buttonPanel, this.resultGroup, this.searchTextBox, this.searchLabel });
+		this.ResumeLayout(false);
+	}
 }
