@@ -34,4 +34,48 @@ public class CourseDetailView : UserControl
 	private WebBrowser webBrowser;
 
 	private KryptonPanel browserPanel;
+
+	public CourseDetailView()
+	{
+		InitializeComponent();
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing) components?.Dispose();
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		this.components = new Container();
+		this.mainPanel = new KryptonPanel();
+		this.headerPanel = new KryptonPanel();
+		this.titleLabel = new KryptonLabel();
+		this.infoLabel = new KryptonLabel();
+		this.tabPanel = new KryptonPanel();
+		this.tabCheckSet = new KryptonCheckSet();
+		this.contentPanel = new KryptonPanel();
+		this.contentLabel = new KryptonLabel();
+		this.webBrowser = new WebBrowser();
+		this.browserPanel = new KryptonPanel();
+		this.components.Add(this.tabCheckSet);
+		this.mainPanel.AutoScroll = true;
+		this.mainPanel.Dock = DockStyle.Fill;
+		this.mainPanel.Controls.AddRange(new Control[] { this.browserPanel, this.contentPanel, this.tabPanel, this.headerPanel });
+		this.headerPanel.Dock = DockStyle.Top;
+		this.headerPanel.Controls.AddRange(new Control[] { this.infoLabel, this.titleLabel });
+		this.titleLabel.Dock = DockStyle.Top;
+		this.titleLabel.Text = "titleLabel";
+		this.infoLabel.Dock = DockStyle.Top;
+		this.infoLabel.Text = "infoLabel";
+		this.tabPanel.Dock = DockStyle.Top;
+		this.contentPanel.Dock = DockStyle.Top;
+		this.contentPanel.Controls.Add(this.contentLabel);
+		this.contentLabel.Text = "contentLabel";
+		this.webBrowser.Dock = DockStyle.Fill;
+		this.browserPanel.Dock = DockStyle.Top;
+		this.browserPanel.Controls.Add(this.webBrowser);
+		this.Controls.Add(this.mainPanel);
+	}
 }
