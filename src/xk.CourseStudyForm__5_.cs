@@ -76,4 +76,32 @@ public class CourseSummaryView : UserControl
 	/// Designer-owned container; components added to it are disposed with this control.
 	/// </summary>
 	private IContainer components;
+
+	public CourseSummaryView()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.actionButton1 = new KryptonButton();
+		this.actionButton2 = new KryptonButton();
+		this.actionButton3 = new KryptonButton();
+		this.actionButton4 = new KryptonButton();
+		this.actionButton5 = new KryptonButton();
+		this.actionButton6 = new KryptonButton();
+		this.actionButton1.Dock = DockStyle.Top;
+		this.actionButton1.Text = "actionButton1";
+		this.actionButton2.Dock = DockStyle.Top;
+		this.actionButton2.Text = "actionButton2";
+		this.actionButton3.Dock = DockStyle.Top;
+		this.actionButton3.Text = "actionButton3";
+		this.actionButton4.Dock = DockStyle.Top;
+		this.actionButton4.Text = "actionButton4";
+		this.actionButton5.Dock = DockStyle.Top;
+		this.actionButton5.Text = "actionButton5";
+		this.actionButton6.Dock = DockStyle.Top;
+		this.actionButton6.Text = "actionButton6";
+		this.Controls.AddRange(new Control[] { this.actionButton6, this.actionButton5, this.actionButton4, this.actionButton3, this.actionButton2, this.actionButton1 });
+	}
 }
