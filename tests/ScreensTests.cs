@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using BRAMETO.ExamClient;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class ScreensTests
 {
     [Theory]
