@@ -140,4 +140,89 @@ public class SubjectQuestionView : UserControl
 	private KryptonLabel titleLabel;
 
 	private KryptonPanel bottomPanel;
+
+	public SubjectQuestionView()
+	{
+		InitializeComponent();
+	}
+
+	private void InitializeComponent()
+	{
+		this.showPanel = new SubjectShowPanel();
+		this.cell1 = new GridCell();
+		this.cell2 = new GridCell();
+		this.cell3 = new GridCell();
+		this.cell4 = new GridCell();
+		this.cell5 = new GridCell();
+		this.cell6 = new GridCell();
+		this.cell7 = new GridCell();
+		this.cell8 = new GridCell();
+		this.cell9 = new GridCell();
+		this.cell10 = new GridCell();
+		this.cell11 = new GridCell();
+		this.optionComboBox = new KryptonComboBox();
+		this.optionLabel = new KryptonLabel();
+		this.scoreLabel = new KryptonLabel();
+		this.cell12 = new GridCell();
+		this.questionHtmlLabel = new HtmlLabel();
+		this.contentPanel = new KryptonPanel();
+		this.analysisHtmlLabel = new HtmlLabel();
+		this.topBorder = new KryptonBorderEdge();
+		this.bottomBorder = new KryptonBorderEdge();
+		this.leftBorder = new KryptonBorderEdge();
+		this.rightBorder = new KryptonBorderEdge();
+		this.middleBorder = new KryptonBorderEdge();
+		this.titleLabel = new KryptonLabel();
+		this.bottomPanel = new KryptonPanel();
+		this.showPanel.AutoSize = true;
+		this.showPanel.Controls.AddRange(new Control[] { this.cell12, this.cell11, this.cell10, this.cell9, this.cell8, this.cell7, this.cell6, this.cell5, this.cell4, this.cell3, this.cell2, this.cell1 });
+		this.showPanel.Dock = DockStyle.Top;
+		this.cell1.Dock = DockStyle.Top;
+		this.cell1.Height = 23;
+		this.cell2.Dock = DockStyle.Top;
+		this.cell2.Height = 23;
+		this.cell3.Dock = DockStyle.Top;
+		this.cell3.Height = 23;
+		this.cell4.Dock = DockStyle.Top;
+		this.cell4.Height = 23;
+		this.cell5.Dock = DockStyle.Top;
+		this.cell5.Height = 23;
+		this.cell6.Dock = DockStyle.Top;
+		this.cell6.Height = 23;
+		this.cell7.Dock = DockStyle.Top;
+		this.cell7.Height = 23;
+		this.cell8.Dock = DockStyle.Top;
+		this.cell8.Height = 23;
+		this.cell9.Dock = DockStyle.Top;
+		this.cell9.Height = 23;
+		this.cell10.Dock = DockStyle.Top;
+		this.cell10.Height = 23;
+		this.cell11.Dock = DockStyle.Top;
+		this.cell11.Height = 23;
+		this.optionComboBox.Dock = DockStyle.Top;
+		this.optionLabel.Dock = DockStyle.Top;
+		this.optionLabel.Text = "optionLabel";
+		this.scoreLabel.Dock = DockStyle.Top;
+		this.scoreLabel.Text = "scoreLabel";
+		this.cell12.Dock = DockStyle.Top;
+		this.cell12.Height = 23;
+		this.questionHtmlLabel.Dock = DockStyle.Top;
+		this.questionHtmlLabel.Text = "questionHtmlLabel";
+		this.contentPanel.AutoSize = true;
+		this.contentPanel.Controls.AddRange(new Control[] { this.analysisHtmlLabel, this.middleBorder, this.questionHtmlLabel });
+		this.contentPanel.Dock = DockStyle.Top;
+		this.analysisHtmlLabel.Dock = DockStyle.Top;
+		this.analysisHtmlLabel.Text = "analysisHtmlLabel";
+		this.topBorder.Dock = DockStyle.Top;
+		this.bottomBorder.Dock = DockStyle.Top;
+		this.leftBorder.Dock = DockStyle.Top;
+		this.rightBorder.Dock = DockStyle.Top;
+		this.middleBorder.Dock = DockStyle.Top;
+		this.titleLabel.Dock = DockStyle.Top;
+		this.titleLabel.Text = "titleLabel";
+		this.bottomPanel.Controls.AddRange(new Control[] { this.scoreLabel, this.optionComboBox, this.optionLabel });
+		this.bottomPanel.Dock = DockStyle.Top;
+		this.AutoScroll = true;
+		this.Controls.AddRange(new Control[] { this.bottomBorder, this.rightBorder, this.leftBorder, this.bottomPanel, this.contentPanel, this.showPanel, this.topBorder, this.titleLabel });
+	}
 }
