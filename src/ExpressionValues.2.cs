@@ -1,11 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 public partial class ExpressionValues
 {
     private sealed partial class PointerValue2 : NumericValue
     {
+        private object boxedValue;
+
+        private Type valueType;
+
+        public PointerValue2(object boxedValue, Type valueType)
+        {
+            this.boxedValue = boxedValue;
+            this.valueType = valueType;
+        }
+
+        public override Type GetUnderlyingType()
+        {
+            return valueType;
+        }
+
         public override unsafe AccessorBase AsAccessor()
         {
             IntPtr address;
@@ -48,6 +64,13 @@ public partial class ExpressionValues
         private int endOffset;
 
         private byte flags;
+
+        public ErrorInfo(byte flags, int startOffset, int endOffset)
+        {
+            this.flags = flags;
+            this.startOffset = startOffset;
+            this.endOffset = endOffset;
+        }
 
         public int GetStartOffset()
         {
@@ -143,6 +166,12 @@ public partial class ExpressionValues
 
         private NumericValue source;
 
+        public LinkedValue(NumericValue source, NumericValue target)
+        {
+            this.source = source;
+            this.target = target;
+        }
+
         public override NumericValue Duplicate()
         {
             return new LinkedValue(source, target);
@@ -170,6 +199,11 @@ public partial class ExpressionValues
     private sealed partial class UShortValue : NumericValue
     {
         private ushort value;
+
+        public UShortValue(ushort value)
+        {
+            this.value = value;
+        }
 
         public override ushort AsUInt16()
         {
@@ -234,6 +268,11 @@ public partial class ExpressionValues
         private const int EqualFlag = 16;
 
         private double value;
+
+        public ConditionOps(double value)
+        {
+            this.value = value;
+        }
 
         public override ushort AsUInt16()
         {
@@ -444,6 +483,71 @@ public partial class ExpressionValues
     }
 
     /// <summary>
+    /// A part of the interpreter that FieldRef reads and writes as one int.
+    /// </summary>
+    private abstract class IFragmentStack
+    {
+        public abstract int GetInt();
+
+        public abstract void SetInt(int value);
+    }
+
+    /// <summary>
+    /// The operand stack, counted from the bottom. Its int is the number of items; setting it
+    /// sets how many bottom slots TrimToCount keeps.
+    /// </summary>
+    private sealed class OperandStack : IFragmentStack
+    {
+        private List<NumericValue> items = new List<NumericValue>();
+
+        private int keepCount;
+
+        public override int GetInt()
+        {
+            return items.Count;
+        }
+
+        public override void SetInt(int count)
+        {
+            keepCount = count;
+        }
+
+        public void AddItem(NumericValue value)
+        {
+            items.Add(value);
+        }
+
+        public NumericValue PopItem()
+        {
+            NumericValue value = items[items.Count - 1];
+            items.RemoveAt(items.Count - 1);
+            return value;
+        }
+
+        public NumericValue GetItem(int index)
+        {
+            return index < items.Count ? items[index] : null;
+        }
+
+        public void SetItem(int index, NumericValue value)
+        {
+            while (items.Count <= index)
+            {
+                items.Add(null);
+            }
+            items[index] = value;
+        }
+
+        public void TrimToCount()
+        {
+            if (items.Count > keepCount)
+            {
+                items.RemoveRange(keepCount, items.Count - keepCount);
+            }
+        }
+    }
+
+    /// <summary>
     /// Keeps fragments ordered by ArgumentInfo.CompareTo. The stack holds positions into that list,
     /// not entries.
     /// </summary>
@@ -543,6 +647,21 @@ public partial class ExpressionValues
 
         private object storedValue;
 
+        public ArrayAllocation(object storedValue)
+        {
+            this.storedValue = storedValue;
+        }
+
+        public override long AsInt64()
+        {
+            return Convert.ToInt64(storedValue);
+        }
+
+        public override double AsDouble()
+        {
+            return Convert.ToDouble(storedValue);
+        }
+
         public override NumericValue Duplicate()
         {
             return new ArrayAllocation(storedValue);
@@ -580,6 +699,11 @@ public partial class ExpressionValues
     private sealed partial class ByteValue : NumericValue
     {
         private byte value;
+
+        public ByteValue(byte value)
+        {
+            this.value = value;
+        }
 
         public override byte AsByte()
         {
@@ -638,5 +762,440 @@ public partial class ExpressionValues
         private NumericValue baseValue;
 
         private UIntPtr address;
+
+        public ArrayOperators(UIntPtr address)
+        {
+            this.address = address;
+        }
+
+        public static NumericValue WrapForPlatform(NumericValue value)
+        {
+            ArrayOperators result = new ArrayOperators(value.AsNativeUInt());
+            result.baseValue = value;
+            return result;
+        }
+
+        public override long AsInt64()
+        {
+            return (long)address.ToUInt64();
+        }
+
+        public override object GetValue()
+        {
+            return address;
+        }
+
+        public override void SetValue(object input)
+        {
+            address = (UIntPtr)input;
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new ArrayOperators(address);
+        }
+    }
+
+    /// <summary>
+    /// The base of every value. Holders that are not an accessor convert through AsAccessor.
+    /// </summary>
+    private abstract class NumericValue
+    {
+        private int tag;
+
+        public abstract object GetValue();
+
+        public abstract void SetValue(object value);
+
+        public abstract NumericValue Duplicate();
+
+        public virtual Type GetUnderlyingType()
+        {
+            object value = GetValue();
+            return value == null ? typeof(object) : value.GetType();
+        }
+
+        public virtual AccessorBase AsAccessor()
+        {
+            return Wrap(GetValue()).AsAccessor();
+        }
+
+        public virtual byte AsByte()
+        {
+            return AsAccessor().AsByte();
+        }
+
+        public virtual sbyte AsSByte()
+        {
+            return AsAccessor().AsSByte();
+        }
+
+        public virtual short AsInt16()
+        {
+            return AsAccessor().AsInt16();
+        }
+
+        public virtual ushort AsUInt16()
+        {
+            return AsAccessor().AsUInt16();
+        }
+
+        public virtual int AsInt32()
+        {
+            return AsAccessor().AsInt32();
+        }
+
+        public virtual uint AsUInt32()
+        {
+            return AsAccessor().AsUInt32();
+        }
+
+        public virtual long AsInt64()
+        {
+            return AsAccessor().AsInt64();
+        }
+
+        public virtual ulong AsUInt64()
+        {
+            return AsAccessor().AsUInt64();
+        }
+
+        public virtual float AsSingle()
+        {
+            return AsAccessor().AsSingle();
+        }
+
+        public virtual double AsDouble()
+        {
+            return AsAccessor().AsDouble();
+        }
+
+        public virtual char AsChar()
+        {
+            return AsAccessor().AsChar();
+        }
+
+        public virtual bool AsBoolean()
+        {
+            return AsAccessor().AsBoolean();
+        }
+
+        public virtual IntPtr AsNativeInt()
+        {
+            return AsAccessor().AsNativeInt();
+        }
+
+        public virtual UIntPtr AsNativeUInt()
+        {
+            return AsAccessor().AsNativeUInt();
+        }
+
+        public void SetTag(int value)
+        {
+            tag = value;
+        }
+
+        public int GetTag()
+        {
+            return tag;
+        }
+
+        public int GetFlags()
+        {
+            return tag;
+        }
+
+        /// <summary>
+        /// True for values that only refer to storage elsewhere.
+        /// </summary>
+        public virtual bool IsEmpty()
+        {
+            return false;
+        }
+
+        public IntPtr GetAddress()
+        {
+            return AsNativeInt();
+        }
+
+        /// <summary>
+        /// A new holder of the type with the value converted. For a value that only refers to
+        /// storage, a LinkedValue passes stores through to it.
+        /// </summary>
+        public unsafe NumericValue ConvertToType(Type type)
+        {
+            NumericValue converted;
+            if (type == typeof(byte)) converted = new ByteValue(AsByte());
+            else if (type == typeof(ushort)) converted = new UShortValue(AsUInt16());
+            else if (type == typeof(char)) converted = new CharValue(AsChar());
+            else if (type == typeof(int)) converted = new BinaryOps2(AsInt32());
+            else if (type == typeof(uint)) converted = new MemberLoader(AsUInt32());
+            else if (type == typeof(long)) converted = new LongValue(AsInt64());
+            else if (type == typeof(ulong)) converted = new ConversionOps(AsUInt64());
+            else if (type == typeof(float)) converted = new BinaryOps(AsSingle());
+            else if (type == typeof(double)) converted = new ConditionOps(AsDouble());
+            else if (type == typeof(IntPtr)) converted = new ElementOps(AsNativeInt());
+            else if (type == typeof(UIntPtr)) converted = new ArrayOperators(AsNativeUInt());
+            else if (type.IsPointer) converted = new PointerValue2(Pointer.Box(AsNativeInt().ToPointer(), type), type);
+            else converted = new ArrayAllocation(GetValue());
+            return IsEmpty() ? new LinkedValue(converted, this) : converted;
+        }
+
+        public static NumericValue CastTo(NumericValue value, Type type)
+        {
+            object obj = value.GetValue();
+            if (obj != null && !type.IsInstanceOfType(obj))
+            {
+                throw new InvalidCastException();
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// A holder of the object's own type.
+        /// </summary>
+        public static NumericValue Wrap(object value)
+        {
+            if (value is byte) return new ByteValue((byte)value);
+            if (value is ushort) return new UShortValue((ushort)value);
+            if (value is char) return new CharValue((char)value);
+            if (value is int) return new BinaryOps2((int)value);
+            if (value is uint) return new MemberLoader((uint)value);
+            if (value is long) return new LongValue((long)value);
+            if (value is ulong) return new ConversionOps((ulong)value);
+            if (value is float) return new BinaryOps((float)value);
+            if (value is double) return new ConditionOps((double)value);
+            if (value is IntPtr) return new ElementOps((IntPtr)value);
+            if (value is UIntPtr) return new ArrayOperators((UIntPtr)value);
+            return new ArrayAllocation(value);
+        }
+    }
+
+    /// <summary>
+    /// A value in the form the operations work on. Conversions it does not write come from its
+    /// own value, narrowing to the low bits.
+    /// </summary>
+    private abstract class AccessorBase : NumericValue
+    {
+        public override AccessorBase AsAccessor()
+        {
+            return this;
+        }
+
+        public abstract override long AsInt64();
+
+        public override byte AsByte()
+        {
+            return (byte)AsInt64();
+        }
+
+        public override sbyte AsSByte()
+        {
+            return (sbyte)AsInt64();
+        }
+
+        public override short AsInt16()
+        {
+            return (short)AsInt64();
+        }
+
+        public override ushort AsUInt16()
+        {
+            return (ushort)AsInt64();
+        }
+
+        public override int AsInt32()
+        {
+            return (int)AsInt64();
+        }
+
+        public override uint AsUInt32()
+        {
+            return (uint)AsInt64();
+        }
+
+        public override ulong AsUInt64()
+        {
+            return (ulong)AsInt64();
+        }
+
+        public override char AsChar()
+        {
+            return (char)AsInt64();
+        }
+
+        public override double AsDouble()
+        {
+            return AsInt64();
+        }
+
+        public override float AsSingle()
+        {
+            return (float)AsDouble();
+        }
+
+        public override bool AsBoolean()
+        {
+            return AsInt64() != 0;
+        }
+
+        public override IntPtr AsNativeInt()
+        {
+            return new IntPtr(AsInt64());
+        }
+
+        public override UIntPtr AsNativeUInt()
+        {
+            return new UIntPtr(AsUInt64());
+        }
+    }
+
+    /// <summary>
+    /// A value that holds nothing of its own but refers to storage elsewhere.
+    /// </summary>
+    private abstract class FieldValueBase : NumericValue
+    {
+        public override bool IsEmpty()
+        {
+            return true;
+        }
+    }
+
+    private sealed class ElementOps : AccessorBase
+    {
+        private IntPtr value;
+
+        public ElementOps(IntPtr value)
+        {
+            this.value = value;
+        }
+
+        public override long AsInt64()
+        {
+            return value.ToInt64();
+        }
+
+        public override object GetValue()
+        {
+            return value;
+        }
+
+        public override void SetValue(object input)
+        {
+            value = (IntPtr)input;
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new ElementOps(value);
+        }
+
+        public static NumericValue Remainder(NumericValue left, NumericValue right)
+        {
+            if ((right.GetTag() & 1) != 0)
+            {
+                return new ElementOps((IntPtr)(long)(left.AsUInt64() % right.AsUInt64()));
+            }
+            return new ElementOps((IntPtr)(left.AsInt64() % right.AsInt64()));
+        }
+
+        public static NumericValue Or(NumericValue left, NumericValue right)
+        {
+            return new ElementOps((IntPtr)(left.AsInt64() | right.AsInt64()));
+        }
+
+        public static NumericValue ShiftLeft(NumericValue value, NumericValue count)
+        {
+            return new ElementOps((IntPtr)(value.AsInt64() << (count.AsInt32() & 63)));
+        }
+
+        public static NumericValue Subtract(NumericValue left, NumericValue right)
+        {
+            return new ElementOps((IntPtr)(left.AsInt64() - right.AsInt64()));
+        }
+
+        public static NumericValue Negate(NumericValue value)
+        {
+            return new ElementOps((IntPtr)(-value.AsInt64()));
+        }
+    }
+
+    /// <summary>
+    /// Refers to native memory, read and written as the type.
+    /// </summary>
+    private sealed class PointerValue : NumericValue
+    {
+        private IntPtr address;
+
+        private Type type;
+
+        public PointerValue(IntPtr address, Type type)
+        {
+            this.address = address;
+            this.type = type;
+        }
+
+        public override object GetValue()
+        {
+            return Marshal.PtrToStructure(address, type);
+        }
+
+        public override void SetValue(object value)
+        {
+            Marshal.StructureToPtr(value, address, false);
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new PointerValue(address, type);
+        }
+
+        public override Type GetUnderlyingType()
+        {
+            return type;
+        }
+
+        public override bool IsEmpty()
+        {
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Refers to a slot's value, reading and writing it.
+    /// </summary>
+    private sealed class ValueReference : NumericValue
+    {
+        private NumericValue value;
+
+        public ValueReference(NumericValue value)
+        {
+            this.value = value;
+        }
+
+        public override object GetValue()
+        {
+            return value.GetValue();
+        }
+
+        public override void SetValue(object input)
+        {
+            value.SetValue(input);
+        }
+
+        public override NumericValue Duplicate()
+        {
+            return new ValueReference(value);
+        }
+
+        public override Type GetUnderlyingType()
+        {
+            return value.GetUnderlyingType();
+        }
+
+        public override bool IsEmpty()
+        {
+            return true;
+        }
     }
 }

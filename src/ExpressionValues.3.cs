@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Collections.Generic;
 
 #endregion
 
@@ -8,6 +9,10 @@ using System;
 
 public partial class ExpressionValues {
     private sealed partial class UInt64Pair {
+        public ulong High;
+
+        public ulong First;
+
         public void MultiplyUnsigned(ulong left, ulong right) {
             uint[] leftParts = new uint[2];
             uint[] rightParts = new uint[2];
@@ -80,10 +85,58 @@ public partial class ExpressionValues {
         }
     }
 
-    private sealed class ByteReader {
+    private sealed class ByteReader : IFragmentStack {
         private int position;
 
         private byte[] buffer;
+
+        private Stack<int> positions = new Stack<int>();
+
+        public ByteReader(byte[] buffer) {
+            this.buffer = buffer;
+        }
+
+        public override int GetInt() {
+            return position;
+        }
+
+        public override void SetInt(int value) {
+            position = value;
+        }
+
+        public int ReadDecodedInt32() {
+            return (int)ReadUInt32();
+        }
+
+        public short ReadDecodedInt16() {
+            return (short)ReadUInt32();
+        }
+
+        public long ReadInt64() {
+            position += 8;
+            return BitConverter.ToInt64(buffer, position - 8);
+        }
+
+        public double ReadDouble() {
+            position += 8;
+            return BitConverter.ToDouble(buffer, position - 8);
+        }
+
+        public void PushPosition(int value) {
+            positions.Push(value);
+        }
+
+        public void PopPosition() {
+            position = positions.Pop();
+        }
+
+        public int GetStackDepth() {
+            return positions.Count;
+        }
+
+        public void Reset() {
+            positions.Clear();
+        }
 
         public uint ReadUInt32() {
             uint result;
@@ -246,6 +299,10 @@ public partial class ExpressionValues {
 
     private sealed partial class LongValue : AccessorBase {
         private long longValue;
+
+        public LongValue(long value) {
+            longValue = value;
+        }
 
         public override Type GetUnderlyingType() {
             return typeof(long);

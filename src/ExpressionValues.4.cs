@@ -135,6 +135,13 @@ public partial class ExpressionValues
 
 		private int secondaryKey;
 
+		public ArgumentInfo(int secondaryKey, int primaryKey)
+		{
+			this.secondaryKey = secondaryKey;
+			this.primaryKey = primaryKey;
+			instructions = new List<ErrorInfo>();
+		}
+
 		/// <summary>
 		/// A null argument sorts before any instance. Otherwise the secondary key sorts ascending,
 		/// and ties sort by primary key descending, because the operands are swapped.
@@ -177,6 +184,11 @@ public partial class ExpressionValues
 	private sealed partial class BinaryOps : AccessorBase
 	{
 		private float floatValue;
+
+		public BinaryOps(float value)
+		{
+			floatValue = value;
+		}
 
 		public override float AsSingle()
 		{
@@ -439,6 +451,12 @@ public partial class ExpressionValues
 
 		private FieldInfo field;
 
+		public FieldRef(FieldInfo field, object target)
+		{
+			this.field = field;
+			this.target = target;
+		}
+
 		/// <summary>
 		/// The field holds an IFragmentStack, and reads and writes go through its int. Copies from
 		/// Duplicate share the same target, so they change the same storage.
@@ -470,6 +488,34 @@ public partial class ExpressionValues
 	private sealed partial class BinaryOps2 : AccessorBase
 	{
 		private int intValue;
+
+		public BinaryOps2(int value)
+		{
+			intValue = value;
+		}
+
+		public override void SetValue(object input)
+		{
+			intValue = Convert.ToInt32(input);
+		}
+
+		public override NumericValue Duplicate()
+		{
+			return new BinaryOps2(intValue);
+		}
+
+		/// <summary>
+		/// The 32-bit form of LongValue.ShiftLeft: the count is masked to 0..31.
+		/// </summary>
+		public static NumericValue ShiftLeftBy(NumericValue value, NumericValue count)
+		{
+			return new BinaryOps2(value.AsInt32() << (count.AsInt32() & 31));
+		}
+
+		public static NumericValue BitwiseNor(NumericValue left, NumericValue right)
+		{
+			return new BinaryOps2((int)(~left.AsUInt32() & ~right.AsUInt32()));
+		}
 
 		public override int AsInt32()
 		{

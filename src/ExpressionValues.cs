@@ -9,6 +9,64 @@ using BRAMETO.ExamClient;
 
 public partial class ExpressionValues
 {
+	private ByteReader codeReader;
+
+	private OperandStack operandStack = new OperandStack();
+
+	private BranchEmitter branchEmitter = new BranchEmitter();
+
+	private Exception pendingException;
+
+	private ErrorInfo currentHandler;
+
+	private List<IntPtr> allocatedBuffers = new List<IntPtr>();
+
+	/// <summary>
+	/// The handlers, indexed by opcode.
+	/// </summary>
+	private Action[] bytecodeBlocks;
+
+	public ExpressionValues(byte[] code)
+	{
+		codeReader = new ByteReader(code);
+		bytecodeBlocks = new Action[]
+		{
+			StoreConvertedValue, ApplyBinaryOperator, ApplyOperatorPair, ApplyCombinedOperator, ApplyTernaryOperator,
+			ApplyComparison, ApplyShiftOperator, RethrowPendingException, ThrowObjectException, PushInt64Constant,
+			PushTypedPointer, DiscardTopValue, PushObjectRef, ApplyBitwiseOperator, ApplyArrayOperator,
+			ApplyLongOperator, ApplyCompoundOperator, PushNativeConstant, PushTypeCheck, PushWrappedCall,
+			ApplyConcatOperator, ApplyMergeOperator, PushLongFromValue, ApplyReductionOperator, ApplyUnaryValueOperator,
+			PushFieldReference, LoadLocal, LoadArgument
+		};
+	}
+
+	/// <summary>
+	/// The type with that metadata token in the program's own module.
+	/// </summary>
+	private Type ResolveType(int token)
+	{
+		return typeof(ExpressionValues).Module.ResolveType(token);
+	}
+
+	/// <summary>
+	/// Pushes a reference to an IFragmentStack field of this interpreter, stored through as its int.
+	/// </summary>
+	private void PushFieldReference()
+	{
+		operandStack.AddItem(new FieldRef(typeof(ExpressionValues).Module.ResolveField(codeReader.ReadDecodedInt32()), this));
+	}
+
+	private void LoadLocal()
+	{
+		operandStack.AddItem(operandStack.GetItem(codeReader.ReadDecodedInt16()).Duplicate());
+	}
+
+	private void LoadArgument()
+	{
+		object[] arguments = (object[])operandStack.GetItem(0).GetValue();
+		operandStack.AddItem(NumericValue.Wrap(arguments[codeReader.ReadDecodedInt32()]));
+	}
+
 	private void StoreConvertedValue()
 	{
 		int index = codeReader.ReadDecodedInt16();
