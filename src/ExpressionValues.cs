@@ -36,7 +36,11 @@ public partial class ExpressionValues
 			PushTypedPointer, DiscardTopValue, PushObjectRef, ApplyBitwiseOperator, ApplyArrayOperator,
 			ApplyLongOperator, ApplyCompoundOperator, PushNativeConstant, PushTypeCheck, PushWrappedCall,
 			ApplyConcatOperator, ApplyMergeOperator, PushLongFromValue, ApplyReductionOperator, ApplyUnaryValueOperator,
-			PushFieldReference, LoadLocal, LoadArgument
+			PushFieldReference, LoadLocal, LoadArgument, DeclareHandler, LeaveRegion, EndFinally, EndFilter, MarkUnsigned,
+			CheckOverflow, AllocateBuffer, AddLongs, MultiplyLongs, NandLongs, ShiftLongRight, DivideLongs,
+			RemainderLongs, ShiftLongLeft, NorLongs, AddDoubles, RemainderDoubles, NegateDouble, CompareDoubles,
+			ConvertDoubleToLong, ToDouble, IntegerToDouble, IntegerToSingle, ToSingle, AddSingles, DivideSingle,
+			DivideSingles, ModuloSingles, NegateSingle, CompareSingles, ShiftIntRight, UIntToInt, ULongToLong
 		};
 	}
 
@@ -380,5 +384,261 @@ public partial class ExpressionValues
 	{
 		NumericValue value = operandStack.PopItem();
 		operandStack.AddItem(ElementOps.Negate(value));
+	}
+
+	private void DeclareHandler()
+	{
+		int regionStart = codeReader.ReadDecodedInt32();
+		int regionEnd = codeReader.ReadDecodedInt32();
+		byte flags = (byte)codeReader.ReadDecodedInt32();
+		int startOffset = codeReader.ReadDecodedInt32();
+		branchEmitter.AddFragment(regionStart, regionEnd, flags, startOffset, codeReader.ReadDecodedInt32());
+	}
+
+	/// <summary>
+	/// Leaves the innermost region normally: its finally handlers run, first declared first, then
+	/// the code goes on at the target.
+	/// </summary>
+	private void LeaveRegion()
+	{
+		codeReader.PushPosition(codeReader.ReadDecodedInt32());
+		List<ErrorInfo> handlers = branchEmitter.PopEntry().GetInstructions();
+		for (int remaining = handlers.Count; remaining > 0; remaining--)
+		{
+			if (handlers[remaining - 1].GetFlags() == 2)
+			{
+				codeReader.PushPosition(handlers[remaining - 1].GetEndOffset());
+			}
+		}
+		codeReader.PopPosition();
+	}
+
+	/// <summary>
+	/// Goes on at the next queued position, or, when none is left, takes the exception being
+	/// unwound on outward.
+	/// </summary>
+	private void EndFinally()
+	{
+		if (codeReader.GetStackDepth() == 0)
+		{
+			throw pendingException;
+		}
+		codeReader.PopPosition();
+	}
+
+	/// <summary>
+	/// A true verdict runs the filter's handler with the exception; a false one goes on searching
+	/// after the filter.
+	/// </summary>
+	private void EndFilter()
+	{
+		if (!operandStack.PopItem().AsBoolean())
+		{
+			UnwindExceptionHandlers();
+			return;
+		}
+		branchEmitter.PopEntry();
+		operandStack.TrimToCount();
+		operandStack.AddItem(new ArrayAllocation(pendingException));
+		codeReader.SetInt(currentHandler.GetEndOffset());
+		currentHandler = null;
+	}
+
+	private void MarkUnsigned()
+	{
+		NumericValue value = operandStack.PopItem();
+		value.SetTag(value.GetTag() | 1);
+		operandStack.AddItem(value);
+	}
+
+	/// <summary>
+	/// Throws when the top value carries the signed (8) or unsigned (32) overflow flag.
+	/// </summary>
+	private void CheckOverflow()
+	{
+		if ((operandStack.GetItem(operandStack.GetInt() - 1).GetTag() & 40) != 0)
+		{
+			throw new OverflowException();
+		}
+	}
+
+	private void AllocateBuffer()
+	{
+		IntPtr buffer = Marshal.AllocHGlobal(operandStack.PopItem().AsInt32());
+		allocatedBuffers.Add(buffer);
+		operandStack.AddItem(new ElementOps(buffer));
+	}
+
+	private void AddLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Add(left, right));
+	}
+
+	private void MultiplyLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Add2(left, right));
+	}
+
+	private void NandLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Nand(left, right));
+	}
+
+	private void ShiftLongRight()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.ShiftRight(left, right));
+	}
+
+	private void DivideLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Divide(left, right));
+	}
+
+	private void RemainderLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.Remainder(left, right));
+	}
+
+	private void ShiftLongLeft()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.ShiftLeft(left, right));
+	}
+
+	private void NorLongs()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(LongValue.BitwiseNor(left, right));
+	}
+
+	private void AddDoubles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.Add(left, right));
+	}
+
+	private void RemainderDoubles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.Remainder(left, right));
+	}
+
+	private void NegateDouble()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.Negate(value));
+	}
+
+	private void CompareDoubles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.CompareDoubles(left, right));
+	}
+
+	private void ConvertDoubleToLong()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.ConvertFromDouble(value));
+	}
+
+	private void ToDouble()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.WrapDouble(value));
+	}
+
+	private void IntegerToDouble()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ConditionOps.WrapNumeric(value));
+	}
+
+	private void IntegerToSingle()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.FromInteger(value));
+	}
+
+	private void ToSingle()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.Copy(value));
+	}
+
+	private void AddSingles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.AddSingles(left, right));
+	}
+
+	private void DivideSingle()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.Divide(left, right));
+	}
+
+	private void DivideSingles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.DivideSingles(left, right));
+	}
+
+	private void ModuloSingles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.Modulo(left, right));
+	}
+
+	private void NegateSingle()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.Negate(value));
+	}
+
+	private void CompareSingles()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps.CompareSingles(left, right));
+	}
+
+	private void ShiftIntRight()
+	{
+		NumericValue right = operandStack.PopItem();
+		NumericValue left = operandStack.PopItem();
+		operandStack.AddItem(BinaryOps2.ShiftRight(left, right));
+	}
+
+	private void UIntToInt()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(MemberLoader.CreateIntResult(value));
+	}
+
+	private void ULongToLong()
+	{
+		NumericValue value = operandStack.PopItem();
+		operandStack.AddItem(ConversionOps.ToSignedNumber(value));
 	}
 }
