@@ -926,6 +926,9 @@ public partial class ExpressionValues
         {
             NumericValue converted;
             if (type == typeof(byte)) converted = new ByteValue(AsByte());
+            else if (type == typeof(sbyte)) converted = new ArrayAllocation(AsSByte());
+            else if (type == typeof(short)) converted = new ArrayAllocation(AsInt16());
+            else if (type == typeof(bool)) converted = new ArrayAllocation(AsBoolean());
             else if (type == typeof(ushort)) converted = new UShortValue(AsUInt16());
             else if (type == typeof(char)) converted = new CharValue(AsChar());
             else if (type == typeof(int)) converted = new BinaryOps2(AsInt32());

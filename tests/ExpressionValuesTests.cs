@@ -135,6 +135,8 @@ public class ExpressionValuesTests
     {
         Assert.Equal((byte)44, new Asm().Op(LoadArg, 0).Long(300).Op(Store, 1).Op(LoadLocal, 1).Run((byte)0));
         Assert.Equal(9, new Asm().Op(LoadArg, 0).Op(Ref, 1).Long(9).Op(Store, 2).Op(LoadLocal, 1).Run(5));
+        Assert.Equal((short)4464, new Asm().Op(LoadArg, 0).Long(70000).Op(Store, 1).Op(LoadLocal, 1).Run((short)0));
+        Assert.Equal(true, new Asm().Op(LoadArg, 0).Long(2).Op(Store, 1).Op(LoadLocal, 1).Run(false));
     }
 
     [Fact]
@@ -250,14 +252,16 @@ public class ExpressionValuesTests
         Assert.NotNull(routine.Run(left, right));
     }
 
-    [Fact]
-    public void TypedPointerWritesTheRequestedTypeAtANativeAddress()
+    [Theory]
+    [InlineData(typeof(ushort))]
+    [InlineData(typeof(short))]
+    public void TypedPointerWritesTheRequestedTypeAtANativeAddress(Type type)
     {
         IntPtr buffer = Marshal.AllocHGlobal(8);
         try
         {
             Marshal.WriteInt64(buffer, 0);
-            new Asm().Op(LoadArg, 0).Long(0x10203).Op(StoreTyped, Token(typeof(ushort))).Long(0).Run(buffer);
+            new Asm().Op(LoadArg, 0).Long(0x10203).Op(StoreTyped, Token(type)).Long(0).Run(buffer);
             Assert.Equal(0x203L, Marshal.ReadInt64(buffer));
         }
         finally
