@@ -1145,6 +1145,12 @@ public partial class ExpressionValues
 
         public override void SetValue(object value)
         {
+            // Marshalling would narrow a char to one ANSI byte, so its two bytes are written as is.
+            if (value is char)
+            {
+                Marshal.WriteInt16(address, (char)value);
+                return;
+            }
             Marshal.StructureToPtr(value, address, false);
         }
 

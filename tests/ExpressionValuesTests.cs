@@ -255,6 +255,7 @@ public class ExpressionValuesTests
     [Theory]
     [InlineData(typeof(ushort))]
     [InlineData(typeof(short))]
+    [InlineData(typeof(char))]
     public void TypedPointerWritesTheRequestedTypeAtANativeAddress(Type type)
     {
         IntPtr buffer = Marshal.AllocHGlobal(8);
