@@ -14,17 +14,17 @@ public partial class ExpressionValues
 		public static NumericValue Compare(NumericValue left, NumericValue right)
 		{
 			int flags = 0;
-			if ((right.GetFlags() & 1) != 0)
+			if ((right.GetFlags() & UnsignedTag) != 0)
 			{
 				ulong leftValue = left.AsUInt64();
 				ulong rightValue = right.AsUInt64();
 				if (leftValue == rightValue)
 				{
-					flags |= 16;
+					flags |= EqualFlag;
 				}
 				else if (leftValue < rightValue)
 				{
-					flags |= 4;
+					flags |= LessFlag;
 				}
 			}
 			else
@@ -33,14 +33,14 @@ public partial class ExpressionValues
 				long rightValue = right.AsInt64();
 				if (leftValue == rightValue)
 				{
-					flags |= 16;
+					flags |= EqualFlag;
 				}
 				else if (leftValue < rightValue)
 				{
-					flags |= 4;
+					flags |= LessFlag;
 				}
 			}
-			return new BinaryOps2(flags);
+			return new IntValue(flags);
 		}
 
 		public override byte AsByte()
@@ -127,65 +127,65 @@ public partial class ExpressionValues
 		}
 	}
 
-	private sealed class ArgumentInfo
+	private sealed class ProtectedRegion
 	{
-		private List<ErrorInfo> instructions;
+		private List<HandlerInfo> handlers;
 
-		private int primaryKey;
+		private int end;
 
-		private int secondaryKey;
+		private int start;
 
-		public ArgumentInfo(int secondaryKey, int primaryKey)
+		public ProtectedRegion(int start, int end)
 		{
-			this.secondaryKey = secondaryKey;
-			this.primaryKey = primaryKey;
-			instructions = new List<ErrorInfo>();
+			this.start = start;
+			this.end = end;
+			handlers = new List<HandlerInfo>();
 		}
 
 		/// <summary>
-		/// A null argument sorts before any instance. Otherwise the secondary key sorts ascending,
-		/// and ties sort by primary key descending, because the operands are swapped.
+		/// A null argument sorts before any instance. Otherwise the start sorts ascending, and ties
+		/// sort by end descending, because the operands are swapped.
 		/// </summary>
-		public int CompareTo(ArgumentInfo other)
+		public int CompareTo(ProtectedRegion other)
 		{
 			if (other == null)
 			{
 				return 1;
 			}
-			int result = secondaryKey.CompareTo(other.GetSecondaryKey());
+			int result = start.CompareTo(other.GetStart());
 			if (result == 0)
 			{
-				result = other.GetPrimaryKey().CompareTo(primaryKey);
+				result = other.GetEnd().CompareTo(end);
 			}
 			return result;
 		}
 
-		public int GetSecondaryKey()
+		public int GetStart()
 		{
-			return secondaryKey;
+			return start;
 		}
 
-		public List<ErrorInfo> GetInstructions()
+		public List<HandlerInfo> GetHandlers()
 		{
-			return instructions;
+			return handlers;
 		}
 
-		public void AddInstruction(byte code, int offset, int length)
+		public void AddHandler(byte flags, int startOffset, int endOffset)
 		{
-			instructions.Add(new ErrorInfo(code, offset, length));
+			handlers.Add(new HandlerInfo(flags, startOffset, endOffset));
 		}
 
-		public int GetPrimaryKey()
+		public int GetEnd()
 		{
-			return primaryKey;
+			return end;
 		}
 	}
 
-	private sealed partial class BinaryOps : AccessorBase
+	private sealed partial class FloatValue : AccessorBase
 	{
 		private float floatValue;
 
-		public BinaryOps(float value)
+		public FloatValue(float value)
 		{
 			floatValue = value;
 		}
@@ -203,7 +203,7 @@ public partial class ExpressionValues
 		{
 			ulong number = value.AsUInt64();
 			float result;
-			if ((value.GetFlags() & 1) != 0)
+			if ((value.GetFlags() & UnsignedTag) != 0)
 			{
 				result = (float)(double)number;
 			}
@@ -211,14 +211,12 @@ public partial class ExpressionValues
 			{
 				result = (long)number;
 			}
-			return new BinaryOps(result);
+			return new FloatValue(result);
 		}
 
 		public static NumericValue AddSingles(NumericValue left, NumericValue right)
 		{
-			float num = left.AsSingle();
-			float num2 = right.AsSingle();
-			return new BinaryOps(num + num2);
+			return new FloatValue(left.AsSingle() + right.AsSingle());
 		}
 
 		public override byte AsByte()
@@ -231,15 +229,12 @@ public partial class ExpressionValues
 		/// </summary>
 		public static NumericValue DivideSingles(NumericValue left, NumericValue right)
 		{
-			float num = left.AsSingle();
-			float num2 = right.AsSingle();
-			float num3 = num2;
-			return new BinaryOps(num / num3);
+			return new FloatValue(left.AsSingle() / right.AsSingle());
 		}
 
 		public static NumericValue Copy(NumericValue value)
 		{
-			return new BinaryOps(value.AsSingle());
+			return new FloatValue(value.AsSingle());
 		}
 
 		public override int AsInt32()
@@ -254,15 +249,12 @@ public partial class ExpressionValues
 
 		public static NumericValue Divide(NumericValue left, NumericValue right)
 		{
-			float num = left.AsSingle();
-			float num2 = right.AsSingle();
-			return new BinaryOps(num / num2);
+			return new FloatValue(left.AsSingle() / right.AsSingle());
 		}
 
 		public static NumericValue Negate(NumericValue value)
 		{
-			float num = value.AsSingle();
-			return new BinaryOps(-num);
+			return new FloatValue(-value.AsSingle());
 		}
 
 		public override double AsDouble()
@@ -272,7 +264,7 @@ public partial class ExpressionValues
 
 		public override NumericValue Duplicate()
 		{
-			return new BinaryOps(floatValue);
+			return new FloatValue(floatValue);
 		}
 
 		public override ulong AsUInt64()
@@ -300,18 +292,18 @@ public partial class ExpressionValues
 		/// </summary>
 		public static NumericValue CompareSingles(NumericValue left, NumericValue right)
 		{
-			float num = left.AsSingle();
-			float num2 = right.AsSingle();
+			float first = left.AsSingle();
+			float second = right.AsSingle();
 			int flags = 0;
-			if (num == num2)
+			if (first == second)
 			{
-				flags |= 16;
+				flags |= EqualFlag;
 			}
-			else if (num < num2)
+			else if (first < second)
 			{
-				flags |= 4;
+				flags |= LessFlag;
 			}
-			return new BinaryOps2(flags);
+			return new IntValue(flags);
 		}
 
 		public override long AsInt64()
@@ -342,10 +334,7 @@ public partial class ExpressionValues
 		/// </summary>
 		public static NumericValue Modulo(NumericValue left, NumericValue right)
 		{
-			float num2 = left.AsSingle();
-			float num3 = right.AsSingle();
-			float num4 = num3;
-			return new BinaryOps(num2 % num4);
+			return new FloatValue(left.AsSingle() % right.AsSingle());
 		}
 
 		public override short AsInt16()
@@ -360,8 +349,7 @@ public partial class ExpressionValues
 
 		public override void SetValue(object obj)
 		{
-			float num2 = Convert.ToSingle(obj);
-			this.floatValue = num2;
+			floatValue = Convert.ToSingle(obj);
 		}
 
 		/// <summary>
@@ -379,8 +367,7 @@ public partial class ExpressionValues
 
 		public override byte AsByte()
 		{
-			char c = charValue;
-			return (byte)c;
+			return (byte)charValue;
 		}
 
 		public override Type GetUnderlyingType()
@@ -400,14 +387,12 @@ public partial class ExpressionValues
 
 		public override ushort AsUInt16()
 		{
-			char c = charValue;
-			return c;
+			return charValue;
 		}
 
 		public override void SetValue(object obj)
 		{
-			char c = Convert.ToChar(obj);
-			charValue = c;
+			charValue = Convert.ToChar(obj);
 		}
 
 		public override short AsInt16()
@@ -422,8 +407,7 @@ public partial class ExpressionValues
 
 		public override object GetValue()
 		{
-			char c = charValue;
-			return c;
+			return charValue;
 		}
 
 		public override NumericValue Duplicate()
@@ -436,16 +420,16 @@ public partial class ExpressionValues
 		/// </summary>
 		public override AccessorBase AsAccessor()
 		{
-			return new BinaryOps2(this.AsInt32());
+			return new IntValue(AsInt32());
 		}
 
-		public CharValue(char A)
+		public CharValue(char value)
 		{
-			charValue = A;
+			charValue = value;
 		}
 	}
 
-	private sealed partial class FieldRef : FieldValueBase
+	private sealed partial class FieldRef : ReferenceBase
 	{
 		private object target;
 
@@ -458,14 +442,12 @@ public partial class ExpressionValues
 		}
 
 		/// <summary>
-		/// The field holds an IFragmentStack, and reads and writes go through its int. Copies from
+		/// The field holds an InterpreterPart, and reads and writes go through its int. Copies from
 		/// Duplicate share the same target, so they change the same storage.
 		/// </summary>
 		public override object GetValue()
 		{
-			FieldInfo fieldInfo = field;
-			object obj = target;
-			return ((IFragmentStack)fieldInfo.GetValue(obj)).GetInt();
+			return ((InterpreterPart)field.GetValue(target)).GetInt();
 		}
 
 		/// <summary>
@@ -473,23 +455,20 @@ public partial class ExpressionValues
 		/// </summary>
 		public override void SetValue(object obj)
 		{
-			FieldInfo fieldInfo = field;
-			object obj2 = target;
-			((IFragmentStack)fieldInfo.GetValue(obj2)).SetInt((int)obj);
+			((InterpreterPart)field.GetValue(target)).SetInt((int)obj);
 		}
 
 		public override NumericValue Duplicate()
 		{
-			FieldInfo fieldInfo = field;
-			return new FieldRef(fieldInfo, target);
+			return new FieldRef(field, target);
 		}
 	}
 
-	private sealed partial class BinaryOps2 : AccessorBase
+	private sealed partial class IntValue : AccessorBase
 	{
 		private int intValue;
 
-		public BinaryOps2(int value)
+		public IntValue(int value)
 		{
 			intValue = value;
 		}
@@ -501,7 +480,7 @@ public partial class ExpressionValues
 
 		public override NumericValue Duplicate()
 		{
-			return new BinaryOps2(intValue);
+			return new IntValue(intValue);
 		}
 
 		/// <summary>
@@ -509,12 +488,12 @@ public partial class ExpressionValues
 		/// </summary>
 		public static NumericValue ShiftLeftBy(NumericValue value, NumericValue count)
 		{
-			return new BinaryOps2(value.AsInt32() << (count.AsInt32() & 31));
+			return new IntValue(value.AsInt32() << (count.AsInt32() & 31));
 		}
 
 		public static NumericValue BitwiseNor(NumericValue left, NumericValue right)
 		{
-			return new BinaryOps2((int)(~left.AsUInt32() & ~right.AsUInt32()));
+			return new IntValue((int)(~left.AsUInt32() & ~right.AsUInt32()));
 		}
 
 		public override int AsInt32()
@@ -536,17 +515,13 @@ public partial class ExpressionValues
 		/// Bit 1 in the count's flags selects a logical shift, otherwise the shift is arithmetic.
 		/// The count is masked to 0..31, so 33 shifts by 1.
 		/// </summary>
-		public static NumericValue ShiftRight(NumericValue A, NumericValue B)
+		public static NumericValue ShiftRight(NumericValue value, NumericValue count)
 		{
-			if ((B.GetFlags() & 1) != 0)
+			if ((count.GetFlags() & UnsignedTag) != 0)
 			{
-				uint num4 = A.AsUInt32();
-				int num5 = B.AsInt32();
-				return new BinaryOps2((int)(num4 >> (num5 & 0x1F)));
+				return new IntValue((int)(value.AsUInt32() >> (count.AsInt32() & 0x1F)));
 			}
-			int num6 = A.AsInt32();
-			int num7 = B.AsInt32();
-			return new BinaryOps2(num6 >> (num7 & 0x1F));
+			return new IntValue(value.AsInt32() >> (count.AsInt32() & 0x1F));
 		}
 
 		public override object GetValue()
@@ -560,27 +535,25 @@ public partial class ExpressionValues
 		/// signed product outside the int range is tagged 8, for example 65536 * 32768 = 2^31,
 		/// which stores int.MinValue.
 		/// </summary>
-		public static NumericValue Multiply(NumericValue A, NumericValue B)
+		public static NumericValue Multiply(NumericValue left, NumericValue right)
 		{
-			if ((B.GetFlags() & 1) != 0)
+			if ((right.GetFlags() & UnsignedTag) != 0)
 			{
-				ulong leftValue = A.AsUInt32();
-				ulong rightValue = B.AsUInt32();
+				ulong leftValue = left.AsUInt32();
+				ulong rightValue = right.AsUInt32();
 				ulong product = leftValue * rightValue;
-				BinaryOps2 result = new BinaryOps2((int)product);
+				IntValue result = new IntValue((int)product);
 				if (product != (uint)product)
 				{
 					result.SetTag(32);
 				}
 				return result;
 			}
-			long num2 = A.AsInt32();
-			long num3 = B.AsInt32();
-			long signedProduct = num2 * num3;
-			BinaryOps2 signedResult = new BinaryOps2((int)signedProduct);
+			long signedProduct = (long)left.AsInt32() * right.AsInt32();
+			IntValue signedResult = new IntValue((int)signedProduct);
 			if (signedProduct != (int)signedProduct)
 			{
-				signedResult.SetTag(8);
+				signedResult.SetTag(OverflowFlag);
 			}
 			return signedResult;
 		}
@@ -589,17 +562,13 @@ public partial class ExpressionValues
 		/// A zero divisor throws DivideByZeroException. In signed mode, int.MinValue / -1 throws
 		/// OverflowException.
 		/// </summary>
-		public static NumericValue DivideInts(NumericValue A, NumericValue B)
+		public static NumericValue DivideInts(NumericValue left, NumericValue right)
 		{
-			if ((B.GetFlags() & 1) != 0)
+			if ((right.GetFlags() & UnsignedTag) != 0)
 			{
-				uint dividend = A.AsUInt32();
-				uint divisor = B.AsUInt32();
-				return new BinaryOps2((int)(dividend / divisor));
+				return new IntValue((int)(left.AsUInt32() / right.AsUInt32()));
 			}
-			int num2 = A.AsInt32();
-			int num3 = B.AsInt32();
-			return new BinaryOps2(num2 / num3);
+			return new IntValue(left.AsInt32() / right.AsInt32());
 		}
 
 		public override uint AsUInt32()
@@ -623,39 +592,39 @@ public partial class ExpressionValues
 		}
 
 		/// <summary>
-		/// Same flag rules as the 64-bit Compare: 16 means equal, 4 means less than, and bit 1 of B
-		/// selects unsigned mode.
+		/// Same flag rules as the 64-bit Compare: 16 means equal, 4 means less than, and bit 1 of
+		/// right selects unsigned mode.
 		/// </summary>
-		public static NumericValue CompareInts(NumericValue A, NumericValue B)
+		public static NumericValue CompareInts(NumericValue left, NumericValue right)
 		{
 			int flags = 0;
-			if ((B.GetFlags() & 1) != 0)
+			if ((right.GetFlags() & UnsignedTag) != 0)
 			{
-				uint leftValue = A.AsUInt32();
-				uint rightValue = B.AsUInt32();
+				uint leftValue = left.AsUInt32();
+				uint rightValue = right.AsUInt32();
 				if (leftValue == rightValue)
 				{
-					flags |= 16;
+					flags |= EqualFlag;
 				}
 				else if (leftValue < rightValue)
 				{
-					flags |= 4;
+					flags |= LessFlag;
 				}
 			}
 			else
 			{
-				int leftValue = A.AsInt32();
-				int rightValue = B.AsInt32();
+				int leftValue = left.AsInt32();
+				int rightValue = right.AsInt32();
 				if (leftValue == rightValue)
 				{
-					flags |= 16;
+					flags |= EqualFlag;
 				}
 				else if (leftValue < rightValue)
 				{
-					flags |= 4;
+					flags |= LessFlag;
 				}
 			}
-			return new BinaryOps2(flags);
+			return new IntValue(flags);
 		}
 	}
 }

@@ -9,9 +9,9 @@ using System.Collections.Generic;
 
 public partial class ExpressionValues {
     private sealed partial class UInt64Pair {
-        public ulong High;
+        public ulong Low;
 
-        public ulong First;
+        public ulong High;
 
         public void MultiplyUnsigned(ulong left, ulong right) {
             uint[] leftParts = new uint[2];
@@ -35,10 +35,10 @@ public partial class ExpressionValues {
                 }
             }
 
-            High = result[0] + ((ulong)result[1] << 32);
-            // The full 128-bit product is split with the low 64 bits in High and the high 64 bits
-            // in First.
-            First = result[2] + ((ulong)result[3] << 32);
+            Low = result[0] + ((ulong)result[1] << 32);
+            // The full 128-bit product is split into its low 64 bits and its high 64 bits.
+            // in High.
+            High = result[2] + ((ulong)result[3] << 32);
         }
 
         public void MultiplySigned(long left, long right) {
@@ -61,15 +61,15 @@ public partial class ExpressionValues {
         }
 
         public void Negate() {
-            ulong low = High;
-            High = (ulong)(-(long)High);
-            // This is a 128-bit two's complement. The borrow from a zero low half turns ~First
-            // into -First, and otherwise the upper half is just inverted.
+            ulong low = Low;
+            Low = (ulong)(-(long)Low);
+            // This is a 128-bit two's complement. The borrow from a zero low half turns ~High
+            // into -High, and otherwise the upper half is just inverted.
             if (low == 0ul) {
-                First -= 1ul;
+                High -= 1ul;
             }
 
-            First = ~First;
+            High = ~High;
         }
 
         private uint AddWithCarry(ref uint target, uint addend) {
@@ -85,7 +85,7 @@ public partial class ExpressionValues {
         }
     }
 
-    private sealed class ByteReader : IFragmentStack {
+    private sealed class ByteReader : InterpreterPart {
         private int position;
 
         private byte[] buffer;
@@ -237,7 +237,7 @@ public partial class ExpressionValues {
         }
     }
 
-    private sealed class ConversionOps : NumericValue {
+    private sealed class ULongValue : NumericValue {
         private ulong value;
 
         public override object GetValue() {
@@ -269,7 +269,7 @@ public partial class ExpressionValues {
         }
 
         public override NumericValue Duplicate() {
-            return new ConversionOps(value);
+            return new ULongValue(value);
         }
 
         public static NumericValue ToSignedNumber(NumericValue source) {
@@ -292,7 +292,7 @@ public partial class ExpressionValues {
             return (byte)value;
         }
 
-        public ConversionOps(ulong value) {
+        public ULongValue(ulong value) {
             this.value = value;
         }
     }
@@ -312,16 +312,16 @@ public partial class ExpressionValues {
             return longValue;
         }
 
-        public static NumericValue Add2(NumericValue left, NumericValue right) {
+        public static NumericValue Multiply(NumericValue left, NumericValue right) {
             UInt64Pair product = new UInt64Pair();
             LongValue result;
             // Tag bit 1 on the right operand selects the unsigned form of the operation.
-            if ((right.GetTag() & 1) != 0) {
+            if ((right.GetTag() & UnsignedTag) != 0) {
                 product.MultiplyUnsigned(left.AsUInt64(), right.AsUInt64());
-                result = new LongValue((long)product.High);
+                result = new LongValue((long)product.Low);
                 // Any nonzero upper half means the unsigned product did not fit in 64 bits. For
-                // example, 2^32 * 2^32 leaves First = 1.
-                if (product.First != 0ul) {
+                // example, 2^32 * 2^32 leaves High = 1.
+                if (product.High != 0ul) {
                     result.SetTag(32);
                 }
 
@@ -329,13 +329,13 @@ public partial class ExpressionValues {
             }
 
             product.MultiplySigned(left.AsInt64(), right.AsInt64());
-            result = new LongValue((long)product.High);
-            long signExtension = (long)product.High >= 0 ? 0 : -1;
+            result = new LongValue((long)product.Low);
+            long signExtension = (long)product.Low >= 0 ? 0 : -1;
             // Signed overflow means the upper half is not just the sign extension of the lower
             // half. For example, 2^62 * 2 gives a lower half of 0x8000000000000000 and an upper
             // half of 0, which is not -1, so the product is flagged.
-            if ((long)product.First != signExtension) {
-                result.SetTag(8);
+            if ((long)product.High != signExtension) {
+                result.SetTag(OverflowFlag);
             }
 
             return result;
@@ -349,7 +349,7 @@ public partial class ExpressionValues {
         }
 
         public static NumericValue ShiftRight(NumericValue left, NumericValue right) {
-            if ((right.GetTag() & 1) != 0) {
+            if ((right.GetTag() & UnsignedTag) != 0) {
                 // The count is masked to 0..63. The unsigned form shifts in zeros, and the signed
                 // form copies the sign bit.
                 return new LongValue((long)(left.AsUInt64() >> (right.AsInt32() & 63)));
@@ -359,7 +359,7 @@ public partial class ExpressionValues {
         }
 
         public static NumericValue Divide(NumericValue left, NumericValue right) {
-            if ((right.GetTag() & 1) != 0) {
+            if ((right.GetTag() & UnsignedTag) != 0) {
                 return new LongValue((long)(left.AsUInt64() / right.AsUInt64()));
             }
 
@@ -376,7 +376,7 @@ public partial class ExpressionValues {
         }
 
         public static NumericValue Remainder(NumericValue left, NumericValue right) {
-            if ((right.GetTag() & 1) != 0) {
+            if ((right.GetTag() & UnsignedTag) != 0) {
                 return new LongValue((long)(left.AsUInt64() % right.AsUInt64()));
             }
 

@@ -5,13 +5,13 @@ using System.Runtime.InteropServices;
 
 public partial class ExpressionValues
 {
-    private sealed partial class PointerValue2 : NumericValue
+    private sealed partial class BoxedPointerValue : NumericValue
     {
         private object boxedValue;
 
         private Type valueType;
 
-        public PointerValue2(object boxedValue, Type valueType)
+        public BoxedPointerValue(object boxedValue, Type valueType)
         {
             this.boxedValue = boxedValue;
             this.valueType = valueType;
@@ -25,9 +25,7 @@ public partial class ExpressionValues
         public override unsafe AccessorBase AsAccessor()
         {
             IntPtr address;
-            object obj;
-            obj = boxedValue;
-            if (obj == null)
+            if (boxedValue == null)
             {
                 address = IntPtr.Zero;
             }
@@ -35,15 +33,15 @@ public partial class ExpressionValues
             {
                 // The boxed value must be a System.Reflection.Pointer, and null maps to a zero
                 // address.
-                void* p = Pointer.Unbox(obj);
+                void* p = Pointer.Unbox(boxedValue);
                 address = new IntPtr(p);
             }
-            return new ElementOps(address);
+            return new NativeIntValue(address);
         }
 
         public override NumericValue Duplicate()
         {
-            return new PointerValue2(boxedValue, valueType);
+            return new BoxedPointerValue(boxedValue, valueType);
         }
 
         public override void SetValue(object v)
@@ -57,7 +55,7 @@ public partial class ExpressionValues
         }
     }
 
-    private sealed class ErrorInfo
+    private sealed class HandlerInfo
     {
         private int startOffset;
 
@@ -65,7 +63,7 @@ public partial class ExpressionValues
 
         private byte flags;
 
-        public ErrorInfo(byte flags, int startOffset, int endOffset)
+        public HandlerInfo(byte flags, int startOffset, int endOffset)
         {
             this.flags = flags;
             this.startOffset = startOffset;
@@ -88,11 +86,11 @@ public partial class ExpressionValues
         }
     }
 
-    private sealed class MemberLoader : NumericValue
+    private sealed class UIntValue : NumericValue
     {
         private uint value;
 
-        public MemberLoader(uint initialValue)
+        public UIntValue(uint initialValue)
         {
             value = initialValue;
         }
@@ -106,7 +104,7 @@ public partial class ExpressionValues
 
         public override NumericValue Duplicate()
         {
-            return new MemberLoader(value);
+            return new UIntValue(value);
         }
 
         public override int AsInt32()
@@ -118,7 +116,7 @@ public partial class ExpressionValues
 
         public static NumericValue CreateIntResult(NumericValue operand)
         {
-            return new BinaryOps2((int)operand.AsUInt32());
+            return new IntValue((int)operand.AsUInt32());
         }
 
         public override uint AsUInt32()
@@ -133,7 +131,7 @@ public partial class ExpressionValues
 
         public override AccessorBase AsAccessor()
         {
-            return new BinaryOps2(AsInt32());
+            return new IntValue(AsInt32());
         }
 
         public override sbyte AsSByte()
@@ -160,7 +158,7 @@ public partial class ExpressionValues
         }
     }
 
-    private sealed partial class LinkedValue : FieldValueBase
+    private sealed partial class LinkedValue : ReferenceBase
     {
         private NumericValue target;
 
@@ -227,7 +225,7 @@ public partial class ExpressionValues
 
         public override AccessorBase AsAccessor()
         {
-            return new BinaryOps2(AsInt32());
+            return new IntValue(AsInt32());
         }
 
         public override void SetValue(object input)
@@ -257,19 +255,11 @@ public partial class ExpressionValues
         }
     }
 
-    private sealed partial class ConditionOps : AccessorBase
+    private sealed partial class DoubleValue : AccessorBase
     {
-        private const int UnsignedTag = 1;
-
-        private const int OverflowFlag = 8;
-
-        private const int LessFlag = 4;
-
-        private const int EqualFlag = 16;
-
         private double value;
 
-        public ConditionOps(double value)
+        public DoubleValue(double value)
         {
             this.value = value;
         }
@@ -316,7 +306,7 @@ public partial class ExpressionValues
 
         public static NumericValue WrapDouble(NumericValue operand)
         {
-            return new ConditionOps(operand.AsDouble());
+            return new DoubleValue(operand.AsDouble());
         }
 
         public override Type GetUnderlyingType()
@@ -339,7 +329,7 @@ public partial class ExpressionValues
             {
                 flags |= LessFlag;
             }
-            return new BinaryOps2(flags);
+            return new IntValue(flags);
         }
 
         public override void SetValue(object input)
@@ -363,12 +353,12 @@ public partial class ExpressionValues
             {
                 result = (long)bits;
             }
-            return new ConditionOps(result);
+            return new DoubleValue(result);
         }
 
         public static NumericValue Multiply(NumericValue left, NumericValue right)
         {
-            return new ConditionOps(left.AsDouble() * right.AsDouble());
+            return new DoubleValue(left.AsDouble() * right.AsDouble());
         }
 
         public override double AsDouble()
@@ -386,12 +376,12 @@ public partial class ExpressionValues
         {
             // The double remainder takes the sign of the dividend. Division by zero here and in
             // Divide yields NaN or infinity instead of throwing.
-            return new ConditionOps(left.AsDouble() % right.AsDouble());
+            return new DoubleValue(left.AsDouble() % right.AsDouble());
         }
 
         public static NumericValue Negate(NumericValue operand)
         {
-            return new ConditionOps(-operand.AsDouble());
+            return new DoubleValue(-operand.AsDouble());
         }
 
         public override long AsInt64()
@@ -411,17 +401,17 @@ public partial class ExpressionValues
 
         public static NumericValue Add(NumericValue left, NumericValue right)
         {
-            return new ConditionOps(left.AsDouble() + right.AsDouble());
+            return new DoubleValue(left.AsDouble() + right.AsDouble());
         }
 
         public static NumericValue Divide(NumericValue left, NumericValue right)
         {
-            return new ConditionOps(left.AsDouble() / right.AsDouble());
+            return new DoubleValue(left.AsDouble() / right.AsDouble());
         }
 
         public override NumericValue Duplicate()
         {
-            return new ConditionOps(value);
+            return new DoubleValue(value);
         }
 
         public override UIntPtr AsNativeUInt()
@@ -485,7 +475,7 @@ public partial class ExpressionValues
     /// <summary>
     /// A part of the interpreter that FieldRef reads and writes as one int.
     /// </summary>
-    private abstract class IFragmentStack
+    private abstract class InterpreterPart
     {
         public abstract int GetInt();
 
@@ -496,7 +486,7 @@ public partial class ExpressionValues
     /// The operand stack, counted from the bottom. Its int is the number of items; setting it
     /// sets how many bottom slots TrimToCount keeps.
     /// </summary>
-    private sealed class OperandStack : IFragmentStack
+    private sealed class OperandStack : InterpreterPart
     {
         private List<NumericValue> items = new List<NumericValue>();
 
@@ -548,18 +538,18 @@ public partial class ExpressionValues
     }
 
     /// <summary>
-    /// Keeps fragments ordered by ArgumentInfo.CompareTo. The stack holds positions into that list,
+    /// Keeps regions ordered by ProtectedRegion.CompareTo. The stack holds positions into that list,
     /// not entries.
     /// </summary>
-    private sealed class BranchEmitter : IFragmentStack
+    private sealed class RegionStack : InterpreterPart
     {
         private Stack<int> indexStack;
 
-        private List<ArgumentInfo> entries;
+        private List<ProtectedRegion> entries;
 
-        public BranchEmitter()
+        public RegionStack()
         {
-            entries = new List<ArgumentInfo>();
+            entries = new List<ProtectedRegion>();
             indexStack = new Stack<int>();
         }
 
@@ -576,38 +566,38 @@ public partial class ExpressionValues
 
         public override void SetInt(int key)
         {
-            // Every entry with the key is pushed in ascending position, so PopEntry returns the
+            // Every entry with the key is pushed in ascending position, so PopRegion returns the
             // highest matching position first.
             for (int i = 0; i < entries.Count; i++)
             {
-                if (entries[i].GetSecondaryKey() == key)
+                if (entries[i].GetStart() == key)
                 {
                     indexStack.Push(i);
                 }
             }
         }
 
-        public ArgumentInfo PeekEntry()
+        public ProtectedRegion PeekRegion()
         {
             // Peek and Pop throw InvalidOperationException on an empty stack. Pushed positions
-            // become stale if AddFragment later inserts ahead of them.
+            // become stale if AddHandler later inserts ahead of them.
             return entries[indexStack.Peek()];
         }
 
-        public ArgumentInfo PopEntry()
+        public ProtectedRegion PopRegion()
         {
             return entries[indexStack.Pop()];
         }
 
-        public void AddFragment(int secondaryKey, int primaryKey, byte opcode, int operand, int target)
+        public void AddHandler(int start, int end, byte flags, int startOffset, int endOffset)
         {
-            ArgumentInfo entry = null;
-            // A fragment is identified by the (secondary, primary) key pair. A repeated pair
-            // appends its instruction to the existing entry instead of creating a second one.
+            ProtectedRegion entry = null;
+            // A region is identified by the (start, end) pair. A repeated pair appends its
+            // handler to the existing entry instead of creating a second one.
             for (int i = 0; i < entries.Count; i++)
             {
-                ArgumentInfo candidate = entries[i];
-                if (candidate.GetSecondaryKey() == secondaryKey && candidate.GetPrimaryKey() == primaryKey)
+                ProtectedRegion candidate = entries[i];
+                if (candidate.GetStart() == start && candidate.GetEnd() == end)
                 {
                     entry = candidate;
                     break;
@@ -616,7 +606,7 @@ public partial class ExpressionValues
 
             if (entry == null)
             {
-                entry = new ArgumentInfo(secondaryKey, primaryKey);
+                entry = new ProtectedRegion(start, end);
                 bool inserted = false;
                 for (int i = 0; i < entries.Count; i++)
                 {
@@ -635,19 +625,15 @@ public partial class ExpressionValues
                 }
             }
 
-            entry.AddInstruction(opcode, operand, target);
+            entry.AddHandler(flags, startOffset, endOffset);
         }
     }
 
-    private sealed partial class ArrayAllocation : AccessorBase
+    private sealed partial class ObjectValue : AccessorBase
     {
-        private const int LessFlag = 4;
-
-        private const int EqualFlag = 16;
-
         private object storedValue;
 
-        public ArrayAllocation(object storedValue)
+        public ObjectValue(object storedValue)
         {
             this.storedValue = storedValue;
         }
@@ -664,7 +650,7 @@ public partial class ExpressionValues
 
         public override NumericValue Duplicate()
         {
-            return new ArrayAllocation(storedValue);
+            return new ObjectValue(storedValue);
         }
 
         public override void SetValue(object input)
@@ -687,7 +673,7 @@ public partial class ExpressionValues
             {
                 flags |= LessFlag;
             }
-            return new BinaryOps2(flags);
+            return new IntValue(flags);
         }
 
         public override object GetValue()
@@ -722,7 +708,7 @@ public partial class ExpressionValues
 
         public override AccessorBase AsAccessor()
         {
-            return new BinaryOps2(AsInt32());
+            return new IntValue(AsInt32());
         }
 
         public override void SetValue(object input)
@@ -757,20 +743,20 @@ public partial class ExpressionValues
         }
     }
 
-    private sealed partial class ArrayOperators : AccessorBase
+    private sealed partial class NativeUIntValue : AccessorBase
     {
         private NumericValue baseValue;
 
         private UIntPtr address;
 
-        public ArrayOperators(UIntPtr address)
+        public NativeUIntValue(UIntPtr address)
         {
             this.address = address;
         }
 
         public static NumericValue WrapForPlatform(NumericValue value)
         {
-            ArrayOperators result = new ArrayOperators(value.AsNativeUInt());
+            NativeUIntValue result = new NativeUIntValue(value.AsNativeUInt());
             result.baseValue = value;
             return result;
         }
@@ -792,7 +778,7 @@ public partial class ExpressionValues
 
         public override NumericValue Duplicate()
         {
-            return new ArrayOperators(address);
+            return new NativeUIntValue(address);
         }
     }
 
@@ -801,6 +787,14 @@ public partial class ExpressionValues
     /// </summary>
     private abstract class NumericValue
     {
+        protected const int UnsignedTag = 1;
+
+        protected const int OverflowFlag = 8;
+
+        protected const int LessFlag = 4;
+
+        protected const int EqualFlag = 16;
+
         private int tag;
 
         public abstract object GetValue();
@@ -908,7 +902,7 @@ public partial class ExpressionValues
         /// <summary>
         /// True for values that only refer to storage elsewhere.
         /// </summary>
-        public virtual bool IsEmpty()
+        public virtual bool IsReference()
         {
             return false;
         }
@@ -926,22 +920,22 @@ public partial class ExpressionValues
         {
             NumericValue converted;
             if (type == typeof(byte)) converted = new ByteValue(AsByte());
-            else if (type == typeof(sbyte)) converted = new ArrayAllocation(AsSByte());
-            else if (type == typeof(short)) converted = new ArrayAllocation(AsInt16());
-            else if (type == typeof(bool)) converted = new ArrayAllocation(AsBoolean());
+            else if (type == typeof(sbyte)) converted = new ObjectValue(AsSByte());
+            else if (type == typeof(short)) converted = new ObjectValue(AsInt16());
+            else if (type == typeof(bool)) converted = new ObjectValue(AsBoolean());
             else if (type == typeof(ushort)) converted = new UShortValue(AsUInt16());
             else if (type == typeof(char)) converted = new CharValue(AsChar());
-            else if (type == typeof(int)) converted = new BinaryOps2(AsInt32());
-            else if (type == typeof(uint)) converted = new MemberLoader(AsUInt32());
+            else if (type == typeof(int)) converted = new IntValue(AsInt32());
+            else if (type == typeof(uint)) converted = new UIntValue(AsUInt32());
             else if (type == typeof(long)) converted = new LongValue(AsInt64());
-            else if (type == typeof(ulong)) converted = new ConversionOps(AsUInt64());
-            else if (type == typeof(float)) converted = new BinaryOps(AsSingle());
-            else if (type == typeof(double)) converted = new ConditionOps(AsDouble());
-            else if (type == typeof(IntPtr)) converted = new ElementOps(AsNativeInt());
-            else if (type == typeof(UIntPtr)) converted = new ArrayOperators(AsNativeUInt());
-            else if (type.IsPointer) converted = new PointerValue2(Pointer.Box(AsNativeInt().ToPointer(), type), type);
-            else converted = new ArrayAllocation(GetValue());
-            return IsEmpty() ? new LinkedValue(converted, this) : converted;
+            else if (type == typeof(ulong)) converted = new ULongValue(AsUInt64());
+            else if (type == typeof(float)) converted = new FloatValue(AsSingle());
+            else if (type == typeof(double)) converted = new DoubleValue(AsDouble());
+            else if (type == typeof(IntPtr)) converted = new NativeIntValue(AsNativeInt());
+            else if (type == typeof(UIntPtr)) converted = new NativeUIntValue(AsNativeUInt());
+            else if (type.IsPointer) converted = new BoxedPointerValue(Pointer.Box(AsNativeInt().ToPointer(), type), type);
+            else converted = new ObjectValue(GetValue());
+            return IsReference() ? new LinkedValue(converted, this) : converted;
         }
 
         public static NumericValue CastTo(NumericValue value, Type type)
@@ -962,15 +956,15 @@ public partial class ExpressionValues
             if (value is byte) return new ByteValue((byte)value);
             if (value is ushort) return new UShortValue((ushort)value);
             if (value is char) return new CharValue((char)value);
-            if (value is int) return new BinaryOps2((int)value);
-            if (value is uint) return new MemberLoader((uint)value);
+            if (value is int) return new IntValue((int)value);
+            if (value is uint) return new UIntValue((uint)value);
             if (value is long) return new LongValue((long)value);
-            if (value is ulong) return new ConversionOps((ulong)value);
-            if (value is float) return new BinaryOps((float)value);
-            if (value is double) return new ConditionOps((double)value);
-            if (value is IntPtr) return new ElementOps((IntPtr)value);
-            if (value is UIntPtr) return new ArrayOperators((UIntPtr)value);
-            return new ArrayAllocation(value);
+            if (value is ulong) return new ULongValue((ulong)value);
+            if (value is float) return new FloatValue((float)value);
+            if (value is double) return new DoubleValue((double)value);
+            if (value is IntPtr) return new NativeIntValue((IntPtr)value);
+            if (value is UIntPtr) return new NativeUIntValue((UIntPtr)value);
+            return new ObjectValue(value);
         }
     }
 
@@ -1056,19 +1050,19 @@ public partial class ExpressionValues
     /// <summary>
     /// A value that holds nothing of its own but refers to storage elsewhere.
     /// </summary>
-    private abstract class FieldValueBase : NumericValue
+    private abstract class ReferenceBase : NumericValue
     {
-        public override bool IsEmpty()
+        public override bool IsReference()
         {
             return true;
         }
     }
 
-    private sealed class ElementOps : AccessorBase
+    private sealed class NativeIntValue : AccessorBase
     {
         private IntPtr value;
 
-        public ElementOps(IntPtr value)
+        public NativeIntValue(IntPtr value)
         {
             this.value = value;
         }
@@ -1090,36 +1084,36 @@ public partial class ExpressionValues
 
         public override NumericValue Duplicate()
         {
-            return new ElementOps(value);
+            return new NativeIntValue(value);
         }
 
         public static NumericValue Remainder(NumericValue left, NumericValue right)
         {
-            if ((right.GetTag() & 1) != 0)
+            if ((right.GetTag() & UnsignedTag) != 0)
             {
-                return new ElementOps((IntPtr)(long)(left.AsUInt64() % right.AsUInt64()));
+                return new NativeIntValue((IntPtr)(long)(left.AsUInt64() % right.AsUInt64()));
             }
-            return new ElementOps((IntPtr)(left.AsInt64() % right.AsInt64()));
+            return new NativeIntValue((IntPtr)(left.AsInt64() % right.AsInt64()));
         }
 
         public static NumericValue Or(NumericValue left, NumericValue right)
         {
-            return new ElementOps((IntPtr)(left.AsInt64() | right.AsInt64()));
+            return new NativeIntValue((IntPtr)(left.AsInt64() | right.AsInt64()));
         }
 
         public static NumericValue ShiftLeft(NumericValue value, NumericValue count)
         {
-            return new ElementOps((IntPtr)(value.AsInt64() << (count.AsInt32() & 63)));
+            return new NativeIntValue((IntPtr)(value.AsInt64() << (count.AsInt32() & 63)));
         }
 
         public static NumericValue Subtract(NumericValue left, NumericValue right)
         {
-            return new ElementOps((IntPtr)(left.AsInt64() - right.AsInt64()));
+            return new NativeIntValue((IntPtr)(left.AsInt64() - right.AsInt64()));
         }
 
         public static NumericValue Negate(NumericValue value)
         {
-            return new ElementOps((IntPtr)(-value.AsInt64()));
+            return new NativeIntValue((IntPtr)(-value.AsInt64()));
         }
     }
 
@@ -1164,7 +1158,7 @@ public partial class ExpressionValues
             return type;
         }
 
-        public override bool IsEmpty()
+        public override bool IsReference()
         {
             return true;
         }
@@ -1202,7 +1196,7 @@ public partial class ExpressionValues
             return value.GetUnderlyingType();
         }
 
-        public override bool IsEmpty()
+        public override bool IsReference()
         {
             return true;
         }

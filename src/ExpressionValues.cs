@@ -1,11 +1,6 @@
 using System;
-using System.CodeDom;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Data;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using BRAMETO.ExamClient;
 
 public partial class ExpressionValues
 {
@@ -13,29 +8,29 @@ public partial class ExpressionValues
 
 	private OperandStack operandStack = new OperandStack();
 
-	private BranchEmitter branchEmitter = new BranchEmitter();
+	private RegionStack regionStack = new RegionStack();
 
 	private Exception pendingException;
 
-	private ErrorInfo currentHandler;
+	private HandlerInfo currentHandler;
 
 	private List<IntPtr> allocatedBuffers = new List<IntPtr>();
 
 	/// <summary>
 	/// The handlers, indexed by opcode.
 	/// </summary>
-	private Action[] bytecodeBlocks;
+	private Action[] opcodeHandlers;
 
 	public ExpressionValues(byte[] code)
 	{
 		codeReader = new ByteReader(code);
-		bytecodeBlocks = new Action[]
+		opcodeHandlers = new Action[]
 		{
-			StoreConvertedValue, ApplyBinaryOperator, ApplyOperatorPair, ApplyCombinedOperator, ApplyTernaryOperator,
-			ApplyComparison, ApplyShiftOperator, RethrowPendingException, ThrowObjectException, PushInt64Constant,
-			PushTypedPointer, DiscardTopValue, PushObjectRef, ApplyBitwiseOperator, ApplyArrayOperator,
-			ApplyLongOperator, ApplyCompoundOperator, PushNativeConstant, PushTypeCheck, PushWrappedCall,
-			ApplyConcatOperator, ApplyMergeOperator, PushLongFromValue, ApplyReductionOperator, ApplyUnaryValueOperator,
+			StoreConvertedValue, ShiftIntLeft, RemainderNatives, DivideInts, MultiplyDoubles,
+			OrNatives, CompareInts, RethrowPendingException, ThrowObjectException, PushInt64Constant,
+			StoreIndirect, DiscardTopValue, PushSlotReference, DivideDoubles, ToNativeUInt,
+			CompareLongs, NorInts, PushDoubleConstant, CastToType, CompareObjects,
+			ShiftNativeLeft, MultiplyInts, ToLong, SubtractNatives, NegateNative,
 			PushFieldReference, LoadLocal, LoadArgument, DeclareHandler, LeaveRegion, EndFinally, EndFilter, MarkUnsigned,
 			CheckOverflow, AllocateBuffer, AddLongs, MultiplyLongs, NandLongs, ShiftLongRight, DivideLongs,
 			RemainderLongs, ShiftLongLeft, NorLongs, AddDoubles, RemainderDoubles, NegateDouble, CompareDoubles,
@@ -53,7 +48,7 @@ public partial class ExpressionValues
 	}
 
 	/// <summary>
-	/// Pushes a reference to an IFragmentStack field of this interpreter, stored through as its int.
+	/// Pushes a reference to an InterpreterPart field of this interpreter, stored through as its int.
 	/// </summary>
 	private void PushFieldReference()
 	{
@@ -83,11 +78,11 @@ public partial class ExpressionValues
 			return;
 		}
 		NumericValue target = operandStack.GetItem(index);
-		// An unset slot only takes an empty value. Otherwise the value is converted to the slot's
+		// An unset slot only takes a reference. Otherwise the value is converted to the slot's
 		// type and written into it.
 		if (target == null)
 		{
-			if (!value.IsEmpty())
+			if (!value.IsReference())
 			{
 				throw new ArgumentException();
 			}
@@ -97,46 +92,46 @@ public partial class ExpressionValues
 		target.SetValue(value.ConvertToType(target.GetUnderlyingType()).GetValue());
 	}
 
-	private void ApplyBinaryOperator()
+	private void ShiftIntLeft()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.ShiftLeftBy(left, right));
+		operandStack.AddItem(IntValue.ShiftLeftBy(left, right));
 	}
 
-	private void ApplyOperatorPair()
+	private void RemainderNatives()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ElementOps.Remainder(left, right));
+		operandStack.AddItem(NativeIntValue.Remainder(left, right));
 	}
 
-	private void ApplyCombinedOperator()
+	private void DivideInts()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.DivideInts(left, right));
+		operandStack.AddItem(IntValue.DivideInts(left, right));
 	}
 
-	private void ApplyTernaryOperator()
+	private void MultiplyDoubles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.Multiply(left, right));
+		operandStack.AddItem(DoubleValue.Multiply(left, right));
 	}
 
-	private void ApplyComparison()
+	private void OrNatives()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ElementOps.Or(left, right));
+		operandStack.AddItem(NativeIntValue.Or(left, right));
 	}
 
-	private void ApplyShiftOperator()
+	private void CompareInts()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.CompareInts(left, right));
+		operandStack.AddItem(IntValue.CompareInts(left, right));
 	}
 
 	private void RethrowPendingException()
@@ -163,14 +158,14 @@ public partial class ExpressionValues
 		operandStack.AddItem(new LongValue(codeReader.ReadInt64()));
 	}
 
-	private void PushTypedPointer()
+	private void StoreIndirect()
 	{
 		Type type = ResolveType(codeReader.ReadDecodedInt32());
 		NumericValue value = operandStack.PopItem();
 		NumericValue target = operandStack.PopItem();
 		value = value.ConvertToType(type);
-		// A non-empty target is read as an address and written as the requested type.
-		if (target.IsEmpty())
+		// A target that is not a reference is read as an address and written as the requested type.
+		if (target.IsReference())
 		{
 			if (target.GetUnderlyingType() != type)
 			{
@@ -189,75 +184,75 @@ public partial class ExpressionValues
 		operandStack.PopItem();
 	}
 
-	private void PushObjectRef()
+	private void PushSlotReference()
 	{
 		short index = codeReader.ReadDecodedInt16();
 		NumericValue value = operandStack.GetItem(index);
-		// An empty slot cannot be referenced.
-		if (value.IsEmpty())
+		// A slot that is itself a reference cannot be referenced again.
+		if (value.IsReference())
 		{
 			throw new ArgumentException();
 		}
 		operandStack.AddItem(new ValueReference(value));
 	}
 
-	private void ApplyBitwiseOperator()
+	private void DivideDoubles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.Divide(left, right));
+		operandStack.AddItem(DoubleValue.Divide(left, right));
 	}
 
-	private void ApplyArrayOperator()
+	private void ToNativeUInt()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ArrayOperators.WrapForPlatform(value));
+		operandStack.AddItem(NativeUIntValue.WrapForPlatform(value));
 	}
 
-	private void ApplyLongOperator()
+	private void CompareLongs()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
 		operandStack.AddItem(LongValue.Compare(left, right));
 	}
 
-	private void ApplyCompoundOperator()
+	private void NorInts()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.BitwiseNor(left, right));
+		operandStack.AddItem(IntValue.BitwiseNor(left, right));
 	}
 
-	private void PushNativeConstant()
+	private void PushDoubleConstant()
 	{
-		operandStack.AddItem(new ConditionOps(codeReader.ReadDouble()));
+		operandStack.AddItem(new DoubleValue(codeReader.ReadDouble()));
 	}
 
-	private void PushTypeCheck()
+	private void CastToType()
 	{
 		Type type = ResolveType(codeReader.ReadDecodedInt32());
 		NumericValue value = operandStack.PopItem();
 		operandStack.AddItem(NumericValue.CastTo(value, type));
 	}
 
-	private void PushWrappedCall()
+	private void CompareObjects()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ArrayAllocation.CompareValues(left, right));
+		operandStack.AddItem(ObjectValue.CompareValues(left, right));
 	}
 
 	public object RunWithArguments(object[] arguments, int offset)
 	{
 		codeReader.SetInt(offset);
-		operandStack.AddItem(new ArrayAllocation(arguments));
+		operandStack.AddItem(new ObjectValue(arguments));
 		try
 		{
 			while (true)
 			{
 				try
 				{
-					bytecodeBlocks[codeReader.ReadByte()]();
+					opcodeHandlers[codeReader.ReadByte()]();
 					// Position zero after an instruction means the routine has returned.
 					if (codeReader.GetInt() == 0)
 					{
@@ -270,38 +265,35 @@ public partial class ExpressionValues
 					// pending exception.
 					if (currentHandler == null)
 					{
-						this.pendingException = exception;
+						pendingException = exception;
 					}
-					this.UnwindExceptionHandlers();
+					UnwindExceptionHandlers();
 				}
 			}
 			return operandStack.PopItem().GetValue();
 		}
 		finally
 		{
-			using (List<IntPtr>.Enumerator enumerator = allocatedBuffers.GetEnumerator())
+			foreach (IntPtr buffer in allocatedBuffers)
 			{
-				while (enumerator.MoveNext())
-				{
-					Marshal.FreeHGlobal(enumerator.Current);
-				}
+				Marshal.FreeHGlobal(buffer);
 			}
 			allocatedBuffers.Clear();
 		}
 	}
 
-	private void ApplyConcatOperator()
+	private void ShiftNativeLeft()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ElementOps.ShiftLeft(left, right));
+		operandStack.AddItem(NativeIntValue.ShiftLeft(left, right));
 	}
 
-	private void ApplyMergeOperator()
+	private void MultiplyInts()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.Multiply(left, right));
+		operandStack.AddItem(IntValue.Multiply(left, right));
 	}
 
 	/// <summary>
@@ -312,16 +304,16 @@ public partial class ExpressionValues
 	{
 		operandStack.TrimToCount();
 		codeReader.Reset();
-		while (branchEmitter.GetDepth() != 0)
+		while (regionStack.GetDepth() != 0)
 		{
-			List<ErrorInfo> handlers = branchEmitter.PeekEntry().GetInstructions();
+			List<HandlerInfo> handlers = regionStack.PeekRegion().GetHandlers();
 			// When a filter was running, the search resumes with the handler after it, so earlier
 			// handlers of the same region are not tried again.
 			int index = currentHandler == null ? 0 : handlers.IndexOf(currentHandler) + 1;
 			currentHandler = null;
 			for (; index < handlers.Count; index++)
 			{
-				ErrorInfo handler = handlers[index];
+				HandlerInfo handler = handlers[index];
 				byte flags = handler.GetFlags();
 				// A typed catch whose type token is in the start offset. It matches the exact type
 				// or a subclass, pushes the exception and continues at the end offset.
@@ -331,8 +323,8 @@ public partial class ExpressionValues
 					Type catchType = ResolveType(handler.GetStartOffset());
 					if (exceptionType == catchType || exceptionType.IsSubclassOf(catchType))
 					{
-						branchEmitter.PopEntry();
-						operandStack.AddItem(new ArrayAllocation(pendingException));
+						regionStack.PopRegion();
+						operandStack.AddItem(new ObjectValue(pendingException));
 						codeReader.SetInt(handler.GetEndOffset());
 						return;
 					}
@@ -340,17 +332,17 @@ public partial class ExpressionValues
 				else if (flags == 1)
 				{
 					currentHandler = handler;
-					operandStack.AddItem(new ArrayAllocation(pendingException));
+					operandStack.AddItem(new ObjectValue(pendingException));
 					codeReader.SetInt(handler.GetStartOffset());
 					return;
 				}
 			}
-			branchEmitter.PopEntry();
+			regionStack.PopRegion();
 			// Finally and fault handlers are queued in reverse, so the first one declared is
 			// popped and run first.
 			for (int remaining = handlers.Count; remaining > 0; remaining--)
 			{
-				ErrorInfo handler = handlers[remaining - 1];
+				HandlerInfo handler = handlers[remaining - 1];
 				byte flags = handler.GetFlags();
 				if (flags == 2 || flags == 4)
 				{
@@ -367,23 +359,23 @@ public partial class ExpressionValues
 		throw pendingException;
 	}
 
-	private void PushLongFromValue()
+	private void ToLong()
 	{
 		NumericValue value = operandStack.PopItem();
 		operandStack.AddItem(LongValue.FromValue(value));
 	}
 
-	private void ApplyReductionOperator()
+	private void SubtractNatives()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ElementOps.Subtract(left, right));
+		operandStack.AddItem(NativeIntValue.Subtract(left, right));
 	}
 
-	private void ApplyUnaryValueOperator()
+	private void NegateNative()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ElementOps.Negate(value));
+		operandStack.AddItem(NativeIntValue.Negate(value));
 	}
 
 	private void DeclareHandler()
@@ -392,7 +384,7 @@ public partial class ExpressionValues
 		int regionEnd = codeReader.ReadDecodedInt32();
 		byte flags = (byte)codeReader.ReadDecodedInt32();
 		int startOffset = codeReader.ReadDecodedInt32();
-		branchEmitter.AddFragment(regionStart, regionEnd, flags, startOffset, codeReader.ReadDecodedInt32());
+		regionStack.AddHandler(regionStart, regionEnd, flags, startOffset, codeReader.ReadDecodedInt32());
 	}
 
 	/// <summary>
@@ -402,7 +394,7 @@ public partial class ExpressionValues
 	private void LeaveRegion()
 	{
 		codeReader.PushPosition(codeReader.ReadDecodedInt32());
-		List<ErrorInfo> handlers = branchEmitter.PopEntry().GetInstructions();
+		List<HandlerInfo> handlers = regionStack.PopRegion().GetHandlers();
 		for (int remaining = handlers.Count; remaining > 0; remaining--)
 		{
 			if (handlers[remaining - 1].GetFlags() == 2)
@@ -437,9 +429,9 @@ public partial class ExpressionValues
 			UnwindExceptionHandlers();
 			return;
 		}
-		branchEmitter.PopEntry();
+		regionStack.PopRegion();
 		operandStack.TrimToCount();
-		operandStack.AddItem(new ArrayAllocation(pendingException));
+		operandStack.AddItem(new ObjectValue(pendingException));
 		codeReader.SetInt(currentHandler.GetEndOffset());
 		currentHandler = null;
 	}
@@ -466,7 +458,7 @@ public partial class ExpressionValues
 	{
 		IntPtr buffer = Marshal.AllocHGlobal(operandStack.PopItem().AsInt32());
 		allocatedBuffers.Add(buffer);
-		operandStack.AddItem(new ElementOps(buffer));
+		operandStack.AddItem(new NativeIntValue(buffer));
 	}
 
 	private void AddLongs()
@@ -480,7 +472,7 @@ public partial class ExpressionValues
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(LongValue.Add2(left, right));
+		operandStack.AddItem(LongValue.Multiply(left, right));
 	}
 
 	private void NandLongs()
@@ -529,116 +521,116 @@ public partial class ExpressionValues
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.Add(left, right));
+		operandStack.AddItem(DoubleValue.Add(left, right));
 	}
 
 	private void RemainderDoubles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.Remainder(left, right));
+		operandStack.AddItem(DoubleValue.Remainder(left, right));
 	}
 
 	private void NegateDouble()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.Negate(value));
+		operandStack.AddItem(DoubleValue.Negate(value));
 	}
 
 	private void CompareDoubles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.CompareDoubles(left, right));
+		operandStack.AddItem(DoubleValue.CompareDoubles(left, right));
 	}
 
 	private void ConvertDoubleToLong()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.ConvertFromDouble(value));
+		operandStack.AddItem(DoubleValue.ConvertFromDouble(value));
 	}
 
 	private void ToDouble()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.WrapDouble(value));
+		operandStack.AddItem(DoubleValue.WrapDouble(value));
 	}
 
 	private void IntegerToDouble()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ConditionOps.WrapNumeric(value));
+		operandStack.AddItem(DoubleValue.WrapNumeric(value));
 	}
 
 	private void IntegerToSingle()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.FromInteger(value));
+		operandStack.AddItem(FloatValue.FromInteger(value));
 	}
 
 	private void ToSingle()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.Copy(value));
+		operandStack.AddItem(FloatValue.Copy(value));
 	}
 
 	private void AddSingles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.AddSingles(left, right));
+		operandStack.AddItem(FloatValue.AddSingles(left, right));
 	}
 
 	private void DivideSingle()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.Divide(left, right));
+		operandStack.AddItem(FloatValue.Divide(left, right));
 	}
 
 	private void DivideSingles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.DivideSingles(left, right));
+		operandStack.AddItem(FloatValue.DivideSingles(left, right));
 	}
 
 	private void ModuloSingles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.Modulo(left, right));
+		operandStack.AddItem(FloatValue.Modulo(left, right));
 	}
 
 	private void NegateSingle()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.Negate(value));
+		operandStack.AddItem(FloatValue.Negate(value));
 	}
 
 	private void CompareSingles()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps.CompareSingles(left, right));
+		operandStack.AddItem(FloatValue.CompareSingles(left, right));
 	}
 
 	private void ShiftIntRight()
 	{
 		NumericValue right = operandStack.PopItem();
 		NumericValue left = operandStack.PopItem();
-		operandStack.AddItem(BinaryOps2.ShiftRight(left, right));
+		operandStack.AddItem(IntValue.ShiftRight(left, right));
 	}
 
 	private void UIntToInt()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(MemberLoader.CreateIntResult(value));
+		operandStack.AddItem(UIntValue.CreateIntResult(value));
 	}
 
 	private void ULongToLong()
 	{
 		NumericValue value = operandStack.PopItem();
-		operandStack.AddItem(ConversionOps.ToSignedNumber(value));
+		operandStack.AddItem(ULongValue.ToSignedNumber(value));
 	}
 }

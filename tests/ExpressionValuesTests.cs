@@ -171,7 +171,7 @@ public class ExpressionValuesTests
     public void TypedCatchTakesItsTypeAndSubclassesOnly(Type thrown)
     {
         Asm routine = new Asm().Store("operandStack", 1).Op(Declare, 1, 2, 0, Token(typeof(ArgumentException)), "catch")
-            .Store("branchEmitter", 1).Op(LoadArg, 0).Op(Throw).Label("catch").Op(Pop).Long(7);
+            .Store("regionStack", 1).Op(LoadArg, 0).Op(Throw).Label("catch").Op(Pop).Long(7);
         Exception exception = (Exception)Activator.CreateInstance(thrown);
         if (thrown == typeof(InvalidOperationException))
         {
@@ -185,7 +185,7 @@ public class ExpressionValuesTests
     public void FilterThatSaysNoPassesTheSearchOnAndOneThatSaysYesRunsItsHandler()
     {
         Asm routine = new Asm().Store("operandStack", 1).Op(Declare, 1, 2, 1, "no", "first").Op(Declare, 1, 2, 1, "yes", "second")
-            .Store("branchEmitter", 1).Op(LoadArg, 0).Op(Throw)
+            .Store("regionStack", 1).Op(LoadArg, 0).Op(Throw)
             .Label("no").Op(Pop).Long(0).Op(EndFilter).Label("yes").Op(Pop).Long(1).Op(EndFilter)
             .Label("first").Op(Pop).Long(1).Jump(0).Label("second").Op(Pop).Long(2);
         Assert.Equal(2L, routine.Run(new Exception()));
@@ -200,7 +200,7 @@ public class ExpressionValuesTests
     public void FinallyHandlersRunFirstDeclaredFirstOnLeaveAndOnTheWayOut(bool throws)
     {
         Asm routine = new Asm().Store("operandStack", 2).Long(0).Op(Declare, 1, 4, 0, Token(typeof(Exception)), "catch")
-            .Op(Declare, 2, 3, 2, 0, "a").Op(Declare, 2, 3, 2, 0, "b").Store("branchEmitter", 1).Store("branchEmitter", 2);
+            .Op(Declare, 2, 3, 2, 0, "a").Op(Declare, 2, 3, 2, 0, "b").Store("regionStack", 1).Store("regionStack", 2);
         routine = throws ? routine.Op(LoadArg, 0).Op(Throw) : routine.Op(Leave, "out");
         foreach (string digit in new[] { "1", "2" })
         {
@@ -215,7 +215,7 @@ public class ExpressionValuesTests
     public void RethrowInsideACatchThrowsTheCaughtExceptionAgain()
     {
         Exception exception = new InvalidOperationException();
-        Asm routine = new Asm().Op(Declare, 1, 2, 0, Token(typeof(Exception)), "catch").Store("branchEmitter", 1)
+        Asm routine = new Asm().Op(Declare, 1, 2, 0, Token(typeof(Exception)), "catch").Store("regionStack", 1)
             .Op(LoadArg, 0).Op(Throw).Label("catch").Op(Rethrow);
         Assert.Same(exception, Assert.Throws<InvalidOperationException>(() => routine.Run(exception)));
     }
