@@ -38,9 +38,9 @@ public class NativeGdi
     /// </summary>
     private enum DriverStringOptions : int
     {
-        Option1 = 1,
-        Option2 = 2,
-        Option3 = 4,
-        Option4 = 8
+        CmapLookup = 1,
+        Vertical = 2,
+        RealizedAdvance = 4,
+        LimitSubpixel = 8
     }
 }

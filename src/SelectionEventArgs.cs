@@ -2,7 +2,7 @@ using System;
 
 public class SelectionEventArgs : EventArgs
 {
-    private bh item;
+    private SelectionItem item;
     /// <summary>
     /// Defaults to zero, which is also the first valid position.
     /// </summary>

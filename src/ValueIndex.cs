@@ -7,5 +7,5 @@ public class ValueIndex
     /// overwrites it.
     /// </summary>
     private readonly Dictionary<string, uint> indexByKey;
-    private auj entries;
+    private ValueIndexEntries entries;
 }
